@@ -1,0 +1,70 @@
+using System;
+using System.Net;
+using System.IO;
+using System.Windows.Forms;
+using AFXMLFullAccess;
+using AFLanguage;
+
+namespace AutoFrequencyAutoUpdate
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // Specification de l'URL de la version en ligne :
+            string newVersion = null;
+            string xmlUrl = "http://www.vendor-site.example/_autofrequency.php";
+            // The language setting is read from the AutoFrequency folder under the user's roaming
+            // application data.
+            string AutoFrequencyPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\AutoFrequency";
+            AFXMLFullAccess.AFXMLFullAccessClass afxmlfullaccessclass = new AFXMLFullAccess.AFXMLFullAccessClass(AutoFrequencyPath);
+            string chooseLanguage = "";
+            chooseLanguage = afxmlfullaccessclass.GetLanguage();
+            string[] AutoUpdateWindow;
+            AFLanguage.AFLanguageClass afLanguageClass = new AFLanguage.AFLanguageClass();
+            afLanguageClass.chooseLanguage = chooseLanguage;
+            // The returned array is read at indexes 0 to 4, so it needs at least five entries.
+            AutoUpdateWindow = afLanguageClass.getText("autoupdate");
+            Console.WriteLine(AutoUpdateWindow[0] + Application.ProductVersion);
+            try
+            {
+                WebRequest request = WebRequest.Create(xmlUrl);
+                Console.WriteLine(AutoUpdateWindow[1]);
+                WebResponse response = request.GetResponse();
+                // Récupération de la version en ligne :
+                StreamReader flux = new StreamReader(response.GetResponseStream());
+                // Ecriture dans une variable :
+                newVersion = flux.ReadToEnd();
+            }
+            catch
+            {
+                // Any request or read failure is treated as having no online version.
+                newVersion = null;
+            }
+            if (newVersion != null)
+            {
+                // On enlève les points :
+                int newVersionInt = Convert.ToInt32(newVersion.Replace(".", ""));
+                int currentVersionInt = Convert.ToInt32(Application.ProductVersion.Replace(".", ""));
+                // Si la version en ligne est supérieure à la version actuelle on propose d'aller télécharger la dernière version :
+                if (newVersionInt > currentVersionInt)
+                {
+                    DialogResult rep = MessageBox.Show(AutoUpdateWindow[2], AutoUpdateWindow[3], MessageBoxButtons.YesNo);
+                    if (rep == DialogResult.Yes)
+                    {
+                        System.Diagnostics.Process.Start("http://www.vendor-site.example/downloads.html");
+                    }
+                }
+                else
+                {
+                    Console.WriteLine(AutoUpdateWindow[4]);
+                }
+            }
+            else
+            {
+                // A failed check prints the same up-to-date message as a successful one.
+                Console.WriteLine(AutoUpdateWindow[4]);
+            }
+        }
+    }
+}
