@@ -117,7 +117,7 @@ namespace AutoFrequencySettings
                 {
                     string m_Path = Application.StartupPath;
                     Process m_oProcess = new Process();
-                    m_Path += "\\AutoFrequency.AutoUpdate.exe";
+                    m_Path = Path.Combine(m_Path, "AutoFrequency.AutoUpdate.exe");
                     m_oProcess.StartInfo.FileName = m_Path;
                     m_oProcess.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;
                     m_oProcess.Start();
@@ -314,14 +314,14 @@ namespace AutoFrequencySettings
 
             if (this.checkAutoLoadResolution.Checked)
             {
-                m_oAutoLoadParameter.autoLoadType               = AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadType.RESOLUTION;
+                m_oAutoLoadParameter.autoLoadType               = AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadType.DisplayResolution;
                 m_oAutoLoadParameter.autoLoadPrimaryValue       = this.TxtAutoLoadWidthScreenNoTrans.Text;
                 m_oAutoLoadParameter.autoLoadSecondaryValue     = this.TxtAutoLoadHeightScreenNoTrans.Text;
                 m_oAutoLoadParameter.displayId                  = this.ComboBoxDisplayChoice2NoTrans.SelectedIndex;
             }
             else
             {
-                m_oAutoLoadParameter.autoLoadType = AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadType.NONE;
+                m_oAutoLoadParameter.autoLoadType = AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadType.None;
                 m_oAutoLoadParameter.autoLoadPrimaryValue = "";
                 m_oAutoLoadParameter.autoLoadSecondaryValue       = "";
                 // A display id of -1 stands for "no display" when auto-load is off.
@@ -669,7 +669,7 @@ namespace AutoFrequencySettings
 
             switch (m_oAutoLoadParams.autoLoadType)
             {
-                case AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadType.RESOLUTION:
+                case AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadType.DisplayResolution:
                     this.checkAutoLoadResolution.Checked = true;
                     this.ComboBoxDisplayChoice2NoTrans.SelectedIndex = m_oAutoLoadParams.displayId;
                     this.TxtAutoLoadHeightScreenNoTrans.Text = m_oAutoLoadParams.autoLoadSecondaryValue;

@@ -164,7 +164,7 @@ namespace AutoFrenquency
 			if (argTypeFound == AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Nothing && File.Exists(_playlistFile))
 			{
 				FileName = _playlistFile;
-				argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.BluRay;
+				argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Bluray;
 				sourceDirectory = _sourceDirectory;
 			}
 			
@@ -221,7 +221,7 @@ namespace AutoFrenquency
 				// A URL skips all file and disc detection; its frame rate is fixed to "0" later.
 				if (arg.StartsWith("http://"))
 				{
-					argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Url;
+					argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Web;
 					FileName = arg;
 				}
 				else
@@ -271,7 +271,7 @@ namespace AutoFrenquency
 									if (DebugMode)
 										tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " BD structure\t\t\tNo");
 									FileName = _workingDirectory;
-									argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Other;
+									argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Video;
 								}
 								break;
 							case ".bdmv":
@@ -295,14 +295,14 @@ namespace AutoFrenquency
 									if (DebugMode)
 										tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " BD structure\t\t\tNo");
 									FileName = _workingDirectory;
-									argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Other;
+									argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Video;
 								}
 								break;
 							default:
 								if (DebugMode)
 									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " file found\t\t\t" + isoInfoFile.FullName);
 								FileName = _workingDirectory;
-								argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Other;
+								argTypeFound = AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Video;
 								break;
 						}
 					}
@@ -389,7 +389,7 @@ namespace AutoFrenquency
 				{
 					switch (argTypeFound)
 					{
-						case AFXMLReadAccess.AFXMLReadAccessClass.VideoType.BluRay:
+						case AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Bluray:
 							// Reading only the playlist, not the streams it references, keeps the
 							// Blu-ray probe short.
 							miCore.Option("File_BDMV_ParseTargetedFile", "0");
@@ -407,12 +407,12 @@ namespace AutoFrenquency
 							_frameRateToFind = miCore.Get(MediaInfoLib.StreamKind.Video, 0, "FrameRate");
 							miCore.Close();
 							break;
-						case AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Other:
+						case AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Video:
 							miCore.Open(FileName);
 							_frameRateToFind = miCore.Get(MediaInfoLib.StreamKind.Video, 0, "FrameRate");
 							miCore.Close();
 							break;
-						case AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Url:
+						case AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Web:
 							_frameRateToFind = "0";
 							break;
 					}
@@ -422,11 +422,11 @@ namespace AutoFrenquency
 					// The && binds tighter than ||, so a Url always enters here; otherwise the
 					// first matching node must have exactly seven children, because indexes 1 to 6
 					// are read below.
-					if (refreshList != null && refreshList[0].ChildNodes.Count == 7 || argTypeFound == AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Url)
+					if (refreshList != null && refreshList[0].ChildNodes.Count == 7 || argTypeFound == AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Web)
 					{
 						AFDisplay.displayInfo currentDisplay = new AFDisplay.displayInfo();
 						AFDisplay.displayInfo modifiedDisplay = new AFDisplay.displayInfo();
-						if (argTypeFound != AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Url)
+						if (argTypeFound != AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Web)
 						{
 							// Child 6 holds the display index, 2 the refresh rate, 3 the height, 4
 							// the width and 5 the color depth; child 1 becomes the tray text.
@@ -483,7 +483,7 @@ namespace AutoFrenquency
 							if (sourceDirectory.Length == 3 && sourceDirectory.EndsWith("\\"))
 								sourceDirectory = sourceDirectory.Substring(0, 2);
 						}						
-						if (argTypeFound == AFXMLReadAccess.AFXMLReadAccessClass.VideoType.BluRay)
+						if (argTypeFound == AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Bluray)
 						{
 							if (indexBDMV && FileInsteadOfDir=="")
 							{
@@ -558,7 +558,7 @@ namespace AutoFrenquency
 								}
 							}
 						}
-						if (argTypeFound != AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Url)
+						if (argTypeFound != AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Web)
 						{
 							if (vdProgramFile != "")
 							{
@@ -589,7 +589,7 @@ namespace AutoFrenquency
 					}
 					else
 					{
-						if (DebugMode && argTypeFound != AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Url)
+						if (DebugMode && argTypeFound != AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Web)
 							tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " No refresh found");
 					}
 				}
@@ -628,7 +628,7 @@ namespace AutoFrenquency
 					
 					try 
 					{
-						_gui += "\\AutoFrequency.Settings.exe";
+						_gui = Path.Combine(_gui, "AutoFrequency.Settings.exe");
 						_settings.StartInfo.FileName = _gui;
 						_settings.Start();
 					}				
@@ -679,7 +679,7 @@ namespace AutoFrenquency
 			foreach (string _prof in profileList)
 			{
 				 autoLoadParam = xmlTreatment.getProfileAutoLoadInfo(_prof);
-				 if (autoLoadParam.autoLoadType == AFXMLReadAccess.AFXMLReadAccessClass.AutoLoadType.DesktopResolution)
+				 if (autoLoadParam.autoLoadType == AFXMLReadAccess.AFXMLReadAccessClass.AutoLoadType.DisplayResolution)
 				 {
 					 displayIndex = autoLoadParam.displayId;
 					 current = monitorHandler.getCurrentDEVMODE(displayIndex);
