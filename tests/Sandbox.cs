@@ -19,12 +19,15 @@ namespace AutoFrequency.Tests
         public readonly string Root = Path.Combine(Path.GetTempPath(), "af-test-" + Guid.NewGuid().ToString("N"));
         public string Config => Path.Combine(Root, "config", "AutoFrequency");
         public string DisplayState => Path.Combine(Root, "display.state");
+        public string PlayerLog => Path.Combine(Root, "player.log");
+        public static readonly string Player = Path.Combine(Path.GetDirectoryName(Bin), "stubs", "player", "player.sh");
 
         public Sandbox()
         {
             Directory.CreateDirectory(Config);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("AUTOFREQUENCY_DISPLAY_STATE", DisplayState);
+            Environment.SetEnvironmentVariable("AUTOFREQUENCY_PLAYER_LOG", PlayerLog);
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
         }
 
@@ -37,6 +40,32 @@ namespace AutoFrequency.Tests
         public void Write(string name, string xml)
         {
             File.WriteAllText(Path.Combine(Config, name), "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml);
+        }
+
+        /// <summary>The five players as the Settings window saves them, each the stand-in player, and the options.</summary>
+        public void Players(string prefix = "", string exec = null, int timer = 0, string secondFile = "", string secondName = "", string options = "")
+        {
+            string players = string.Concat(new[] { "Bluray", "DVD", "HDDVD", "Web", "Video" }.Select(name => string.Format(
+                "<Player Name=\"{0}\"><Exec>{1}</Exec><Args>\"{{0}}\"</Args><Timer>{2}</Timer><SecondProcessFile>{3}</SecondProcessFile><SecondProcessName>{4}</SecondProcessName></Player>",
+                name, exec ?? Player, timer, secondFile, secondName)));
+            Write(prefix + "AutoFrequency.Players.Config.xml", "<AutoFrequency><Players>" + players + "</Players>" + options + "</AutoFrequency>");
+        }
+
+        /// <summary>Frame-rate rules, each "from to refresh height width bits display".</summary>
+        public void Rules(string prefix, params string[] rules)
+        {
+            string xml = string.Concat(rules.Select(rule => rule.Split(' ')).Select(r => string.Format(
+                "<FrameRate VideoFrameFrom=\"{0}\" VideoFrameTo=\"{1}\"><display>{6}</display><ResolutionFrequencyName>{2} Hz</ResolutionFrequencyName><Refresh>{2}</Refresh><Height>{3}</Height><Width>{4}</Width><ColorDeep>{5}</ColorDeep><displayId>{6}</displayId></FrameRate>",
+                r[0], r[1], r[2], r[3], r[4], r[5], r[6])));
+            Write(prefix + "AutoFrequency.FrameRates.Config.xml", "<AutoFrequency>" + xml + "</AutoFrequency>");
+        }
+
+        /// <summary>Runs the launcher to its end and returns the stand-in player's log ("" when it did not play).</summary>
+        public string Launch(params string[] arguments)
+        {
+            var launcher = Start("AutoFrequency.exe", string.Join(" ", arguments.Select(a => "\"" + a + "\"")));
+            Assert.True(launcher.WaitForExit(60000), "the launcher did not end");
+            return File.Exists(PlayerLog) ? File.ReadAllText(PlayerLog) : "";
         }
 
         /// <summary>Starts one of the suite's programs under Mono, as a user does.</summary>

@@ -2,7 +2,8 @@
  * Stand-in for the native MediaInfo.dll that MediaInfoLib/MediaInfo.cs calls. It is not part of
  * AutoFrequency: each entry point the program calls (New, Delete, Set, Open, Close, Get) hands the
  * call on to Debian's libmediainfo, turning Mono's BSTR strings (UTF-16 preceded by a 4-byte length
- * in bytes) into wchar_t text and back. Built as libMediaInfo.so.
+ * in bytes) into wchar_t text and back. Like the Windows library, it takes '\\' in a file name as
+ * a folder separator. Built as libMediaInfo.so.
  */
 #define UNICODE
 #include <stddef.h>
@@ -67,6 +68,9 @@ uint16_t *Set(void *handle, const uint16_t *option, const uint16_t *value)
 unsigned Open(void *handle, const uint16_t *file)
 {
 	wchar_t *f = from_bstr(file);
+	for (wchar_t *c = f; *c; c++)
+		if (*c == L'\\')
+			*c = L'/';
 	size_t opened = MediaInfo_Open(handle, f);
 	free(f);
 	return (unsigned)opened;

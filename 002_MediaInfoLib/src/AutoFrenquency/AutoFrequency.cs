@@ -104,7 +104,7 @@ namespace AutoFrenquency
 
 				Process virtualDriveProcess = new Process();
 
-				virtualDriveProcess.StartInfo.FileName = "\"" + vdProgramFile + "\"";
+				virtualDriveProcess.StartInfo.FileName = vdProgramFile;
 				virtualDriveProcess.StartInfo.Arguments = vdMountArg;
 				virtualDriveProcess.StartInfo.UseShellExecute = false;
 				virtualDriveProcess.Start();
@@ -502,7 +502,7 @@ namespace AutoFrenquency
 						{
 							Process executableProcess = new Process();
 
-							executableProcess.StartInfo.FileName = "\"" + executableToCall.playerName + "\"";
+							executableProcess.StartInfo.FileName = executableToCall.playerName;
 							executableProcess.StartInfo.Arguments = executableToCall.playerArg;							
 							
 							if (DebugMode)
@@ -554,7 +554,10 @@ namespace AutoFrenquency
 								{
 									if (DebugMode)
 										tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Process waiting\t\t" + waitProcess.ProcessName);
-									waitProcess.WaitForExit();
+									// Polled, since Mono's WaitForExit returns at once for a
+									// process that this one did not start.
+									while (!waitProcess.HasExited)
+										Thread.Sleep(new TimeSpan(0, 0, 1));
 								}
 							}
 						}
@@ -566,7 +569,7 @@ namespace AutoFrenquency
 									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Unmount drive\t\t" + vdProgramFile + " " + vdUnmountArg);
 								Process virtualDriveProcess = new Process();
 
-								virtualDriveProcess.StartInfo.FileName = "\"" + vdProgramFile + "\"";
+								virtualDriveProcess.StartInfo.FileName = vdProgramFile;
 								virtualDriveProcess.StartInfo.Arguments = vdUnmountArg;
 								virtualDriveProcess.Start();
 								virtualDriveProcess.WaitForExit();								
