@@ -152,7 +152,7 @@ namespace AutoFrequencySettings
                 this.CmbLangueNoTrans.Items.Clear();
                 this.CmbLangueNoTrans.Items.AddRange(m_oAFLanguage.LanguagesList());
                 string m_Language = m_oAFXMLFA.GetLanguage();
-                m_oAFLanguage.chooseLanguage = (m_Language != "") ? m_Language : "";
+                m_oAFLanguage.chooseLanguage = (m_Language != "") ? m_Language : Enum.GetName(typeof(AFLanguageClass.language), 0);
                 this.CmbLangueNoTrans.SelectedIndex = this.CmbLangueNoTrans.FindStringExact(m_oAFLanguage.chooseLanguage);
             }
             this.ComboBoxDisplayChoiceNoTrans.Items.Clear();
