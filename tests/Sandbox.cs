@@ -69,11 +69,12 @@ namespace AutoFrequency.Tests
         }
 
         /// <summary>Starts one of the suite's programs under Mono, as a user does.</summary>
-        public Process Start(string program, string arguments = "")
+        public Process Start(string program, string arguments = "", bool readOutput = false)
         {
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, program) + "\" " + arguments)
             {
                 UseShellExecute = false,
+                RedirectStandardOutput = readOutput,
                 WorkingDirectory = Root,
             };
             return Process.Start(info);
