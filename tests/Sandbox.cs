@@ -28,6 +28,7 @@ namespace AutoFrequency.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("AUTOFREQUENCY_DISPLAY_STATE", DisplayState);
             Environment.SetEnvironmentVariable("AUTOFREQUENCY_PLAYER_LOG", PlayerLog);
+            Environment.SetEnvironmentVariable("AUTOFREQUENCY_DRIVES", Path.Combine(Root, "drives"));
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
         }
 
