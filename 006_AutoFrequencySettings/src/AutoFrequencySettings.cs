@@ -618,10 +618,10 @@ namespace AutoFrequencySettings
                 {
                     DirectoryInfo m_Directory = new DirectoryInfo(m_confpath);
                     // The prefix is "Name." for a named profile and empty for the default. For
-                    // example, copying from "Home" reads "Home.AutoFrequency.*.config.xml".
+                    // example, copying from "Home" reads "Home.AutoFrequency.*.Config.xml".
                     m_Xmlfile = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultPorfile) ? this.cmbProfileNoTrans.Text + "." : "";
 
-                    foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.config.xml"))
+                    foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.Config.xml"))
                     {
                         if (!m_File.Name.Contains("Profile"))
                         {
@@ -738,7 +738,7 @@ namespace AutoFrequencySettings
                 DirectoryInfo m_Directory = new DirectoryInfo(m_confpath);
                 // Only files prefixed with this profile's name are matched, so the default
                 // profile's unprefixed files stay.
-                foreach (FileInfo m_File in m_Directory.GetFiles(this.cmbProfileNoTrans.Text + ".AutoFrequency.*.config.xml"))
+                foreach (FileInfo m_File in m_Directory.GetFiles(this.cmbProfileNoTrans.Text + ".AutoFrequency.*.Config.xml"))
                 {
                     if (!m_File.Name.Contains("Profile"))
                     {
@@ -803,7 +803,7 @@ namespace AutoFrequencySettings
                 // the default profile.
                 m_Xmlfile = (m_oOldFileName != AutoFrequencySettings.defaultPorfile) ? m_oOldFileName + "." : "";
 
-                foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.config.xml"))
+                foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.Config.xml"))
                 {
                     if (!m_File.Name.Contains("Profile"))
                     {

@@ -755,7 +755,9 @@ namespace AFXMLFullAccess
 			XmlDocument XmlDoc;
 			XmlElement root;			
 			ListViewItem li;
-			ListView.ListViewItemCollection listAutoRefresh = new ListView.ListViewItemCollection(_listAutoRefresh);			
+			// The list view's own collection: under Mono a collection made with new ListViewItemCollection(owner)
+			// is not the owner's, and rows added to it never reach the window.
+			ListView.ListViewItemCollection listAutoRefresh = _listAutoRefresh.Items;			
 			XmlDoc = new XmlDocument();
 			
 			// READ frame rates config file
