@@ -87,7 +87,7 @@ namespace AutoFrequency.Tests
                 var players = Get<ListView>(form, "listPrograms");
                 Assert.All(players.Items.Cast<ListViewItem>(), row => Assert.Equal(System.Drawing.Color.Red, row.ForeColor));
                 players.Items[4].Selected = true;
-                VirtualDriveTabTests.Answer(sandbox, Get<Button>(form, "BtSelectExecVideoNoTrans"), Sandbox.Player);
+                Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectExecVideoNoTrans"), Sandbox.Player);
                 Assert.Equal(Sandbox.Player, Get<Label>(form, "LabelVideoSelected").Text);
                 Get<TextBox>(form, "TextBoxVideoArgumentsNoTrans").Text = "--full \"{0}\"";
                 Get<NumericUpDown>(form, "TimerValueNoTrans").Value = 3;
@@ -253,6 +253,48 @@ namespace AutoFrequency.Tests
                 profiles.SelectedItem = "Small";
                 Assert.True(Get<CheckBox>(form, "checkAutoLoadResolution").Checked);
                 Assert.Equal(new[] { "1280", "720", "1" }, new[] { Get<TextBox>(form, "TxtAutoLoadWidthScreenNoTrans").Text, Get<TextBox>(form, "TxtAutoLoadHeightScreenNoTrans").Text, Get<ComboBox>(form, "ComboBoxDisplayChoice2NoTrans").SelectedIndex.ToString() });
+            }
+        }
+
+        [Fact]
+        public void FrameRateBoxesTakeDigitsBackspaceAndOneDecimalPoint()
+        {
+            using (var sandbox = new Sandbox())
+            using (var form = new AutoFrequencySettings.AutoFrequencySettings())
+            {
+                form.Show();
+                foreach (string name in new[] { "ComboBoxFrameRateFromNoTrans", "ComboBoxFrameRateToNoTrans" })
+                {
+                    var box = Get<ComboBox>(form, name);
+                    box.Text = "";
+                    form.Activate();
+                    box.Focus();
+                    Sandbox.Pump(() => box.Focused, 3000);
+                    var typing = Process.Start("sh", "-c \"sleep 1; xset q | grep -q 'Num Lock: *on' || xdotool key Num_Lock; xdotool type --delay 50 2a4.; xdotool key KP_Decimal; xdotool type 5; xdotool key KP_Decimal; xdotool type 17; xdotool key BackSpace\"");
+                    Sandbox.Pump(() => typing.HasExited, 20000);
+                    Sandbox.Pump(() => false, 1000);
+                    Assert.Equal(name + " 24.51", name + " " + box.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChoosingASecondProgramLearnsItsProcessName()
+        {
+            using (var sandbox = new Sandbox())
+            using (var form = new AutoFrequencySettings.AutoFrequencySettings())
+            {
+                form.Show();
+                Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabProgrammes");
+                var players = Get<ListView>(form, "listPrograms");
+                players.Items[1].Selected = true;
+                string program = Path.Combine(sandbox.Root, "afsecond");
+                File.WriteAllText(program, "#!/usr/bin/python3\nimport time\ntime.sleep(30)\n");
+                Process.Start("chmod", "+x " + program).WaitForExit();
+                Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectSecondProcessNoTrans"), program);
+                Assert.Equal(program, players.Items[1].SubItems[4].Text);
+                Assert.Contains("python3", players.Items[1].SubItems[5].Text);
+                Assert.True(Sandbox.Pump(() => !Process.GetProcesses().Any(p => Sandbox.CommandLine(p).Contains(program))), "the program was not stopped");
             }
         }
     }

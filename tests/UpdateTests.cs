@@ -10,7 +10,7 @@ using Xunit;
 namespace AutoFrequency.Tests
 {
     /// <summary>The update check against the stand-in update server, reached through Mono's http_proxy.</summary>
-    public class UpdateTests
+    public class UpdateTests : IClassFixture<RegistryCleanup>
     {
         const string RunKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
 
@@ -99,7 +99,6 @@ namespace AutoFrequency.Tests
         [Fact]
         public void AutoUpdateOptionWritesTheRunEntryAndStartsTheCheck()
         {
-            bool created = Registry.LocalMachine.OpenSubKey(RunKey) == null;
             Registry.LocalMachine.CreateSubKey(RunKey).Close();
             try
             {
@@ -133,8 +132,6 @@ namespace AutoFrequency.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("http_proxy", null);
-                if (created)
-                    Registry.LocalMachine.DeleteSubKey(RunKey);
             }
         }
     }

@@ -7,18 +7,6 @@ namespace AutoFrequency.Tests
 {
     public class VirtualDriveTabTests
     {
-        /// <summary>
-        /// Clicks a button that opens a modal file dialog and answers it by typing the path and Return; the
-        /// script may then go on, for instance to answer a message box.
-        /// </summary>
-        public static void Answer(Sandbox sandbox, Button button, string path, string then = "")
-        {
-            string script = Path.Combine(sandbox.Root, "answer.sh");
-            File.WriteAllText(script, "sleep 2\nxdotool type --delay 30 '" + path + "'\nxdotool key Return\n" + then);
-            Process.Start("sh", script);
-            button.PerformClick();
-        }
-
         [Fact]
         public void ChoosingTheProgramFillsTheTextsForTheDriveIndex()
         {
@@ -32,7 +20,7 @@ namespace AutoFrequency.Tests
                 var mount = Sandbox.Find<TextBox>(form, "MountVirtualDriveNoTrans");
                 var unmount = Sandbox.Find<TextBox>(form, "UnmountVirtualDriveNoTrans");
                 string dtlite = Path.Combine(Sandbox.Bin, "DTLite.exe");
-                Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), dtlite);
+                Sandbox.Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), dtlite);
                 Assert.Equal(new[] { dtlite, "DAEMON Tools Lite", "-mount 0, \"{0}\"", "-unmount 0" }, new[] { program.Text, name.Text, mount.Text, unmount.Text });
                 Sandbox.Find<ComboBox>(form, "CmbDriveIndexNoTrans").SelectedIndex = 2;
                 Assert.Equal(new[] { "-mount 2, \"{0}\"", "-unmount 2" }, new[] { mount.Text, unmount.Text });
@@ -51,7 +39,7 @@ namespace AutoFrequency.Tests
                 Sandbox.Find<TabControl>(form, "tabControl1").SelectedTab = Sandbox.Find<TabPage>(form, "TabISO");
                 string other = Path.Combine(Sandbox.Bin, "AutoFrequency.exe");
                 string shown = Path.Combine(sandbox.Root, "shown");
-                Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), other,
+                Sandbox.Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), other,
                     "timeout 20 xdotool search --sync --name 'lection d.application' > " + shown + "\nxdotool key Return\n");
                 Assert.NotEqual("", File.ReadAllText(shown));
                 Assert.Equal("", Sandbox.Find<Label>(form, "LabelVirtualDriveSelected").Text);
