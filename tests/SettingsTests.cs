@@ -89,6 +89,7 @@ namespace AutoFrequency.Tests
                 players.Items[4].Selected = true;
                 Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectExecVideoNoTrans"), Sandbox.Player);
                 Assert.Equal(Sandbox.Player, Get<Label>(form, "LabelVideoSelected").Text);
+                Assert.Equal("\"{0}\"", Get<TextBox>(form, "TextBoxVideoArgumentsNoTrans").Text);
                 Get<TextBox>(form, "TextBoxVideoArgumentsNoTrans").Text = "--full \"{0}\"";
                 Get<NumericUpDown>(form, "TimerValueNoTrans").Value = 3;
                 Assert.Equal(new[] { "Vidéo", Sandbox.Player, "--full \"{0}\"", "3" }, Row(players.Items[4]).Take(4));
