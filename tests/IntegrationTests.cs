@@ -49,13 +49,6 @@ namespace AutoFrequency.Tests
                 return opened == null ? null : opened.GetValue(name);
         }
 
-        static void Show(Form form, string tab)
-        {
-            form.Show();
-            Sandbox.Find<TabControl>(form, "tabControl1").SelectedTab = Sandbox.Find<TabPage>(form, tab);
-        }
-
-        /// <summary>Clicks a button; PerformClick only acts on a button of the tab on show.</summary>
         static void Click(Form form, string button)
         {
             Sandbox.Find<Button>(form, button).PerformClick();
@@ -74,7 +67,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                Show(form, "TabWindowsIntegration");
+                Sandbox.ShowTab(form, "TabWindowsIntegration");
                 Check(form, "CheckListAssociationNoTrans", ".avi", ".iso");
                 Click(form, "BtAssociate");
                 Assert.Equal(command, Value(Registry.ClassesRoot, @"AutoFrequency.LaunchVideo\Shell\Open\Command"));
@@ -91,7 +84,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                Show(form, "TabWindowsIntegration");
+                Sandbox.ShowTab(form, "TabWindowsIntegration");
                 Registry.LocalMachine.CreateSubKey(Explorer + @"AutoplayHandlers\EventHandlers\PlayDVDMovieOnArrival").Close();
                 Registry.LocalMachine.CreateSubKey(Explorer + @"AutoplayHandlers\EventHandlers\PlayBluRayOnArrival").Close();
                 Registry.ClassesRoot.CreateSubKey(@"DVD\Shell").Close();
@@ -121,10 +114,10 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                Show(form, "TabProfiles");
+                Sandbox.ShowTab(form, "TabProfiles");
                 Sandbox.Find<TextBox>(form, "TxtCreateProfileNoTrans").Text = "Home";
                 Click(form, "BtCreateProfile");
-                Show(form, "TabWindowsIntegration");
+                Sandbox.ShowTab(form, "TabWindowsIntegration");
                 Check(form, "CheckListContextMenuProfilNoTrans", ".avi");
                 Check(form, "CheckListProfilesNoTrans", "Home", "Lire avec AutoFrequency");
                 Click(form, "BtConextProfile");

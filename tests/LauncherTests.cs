@@ -19,11 +19,6 @@ namespace AutoFrequency.Tests
             return Process.Start(copy, seconds.ToString());
         }
 
-        static string Args(string log)
-        {
-            return log.Split('\n')[0];
-        }
-
         [Fact]
         public void VideoFilePlaysAtItsRateThenRestores()
         {
@@ -33,7 +28,7 @@ namespace AutoFrequency.Tests
                 sandbox.Rules("", Rule24);
                 string video = Media.Mpeg2(Path.Combine(sandbox.Root, "my film.m2v"));
                 string log = sandbox.Launch(video);
-                Assert.Equal("args: [" + video + "]", Args(log));
+                Assert.Equal("args: [" + video + "]", Sandbox.Args(log));
                 Assert.Contains(Switched, log);
                 Assert.Equal("1920 1080 32 60", sandbox.Mode(0));
             }
@@ -50,10 +45,10 @@ namespace AutoFrequency.Tests
                 File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(disc, "VIDEO_TS")).FullName, "VIDEO_TS.IFO"), "");
                 Media.Mpeg2(Path.Combine(disc, "VIDEO_TS", "VTS_01_1.VOB"));
                 string log = sandbox.Launch(disc);
-                Assert.Equal("args: [" + disc + "]", Args(log));
+                Assert.Equal("args: [" + disc + "]", Sandbox.Args(log));
                 Assert.Contains(Switched, log);
                 File.Delete(sandbox.PlayerLog);
-                Assert.Equal("args: [" + Path.Combine(disc, "VIDEO_TS") + "]", Args(sandbox.Launch(Path.Combine(disc, "VIDEO_TS"))));
+                Assert.Equal("args: [" + Path.Combine(disc, "VIDEO_TS") + "]", Sandbox.Args(sandbox.Launch(Path.Combine(disc, "VIDEO_TS"))));
             }
         }
 
@@ -78,7 +73,7 @@ namespace AutoFrequency.Tests
                 foreach (string path in new[] { disc, Path.Combine(disc, "BDMV"), Path.Combine(disc, "BDMV", "PLAYLIST") })
                 {
                     string log = sandbox.Launch(path);
-                    Assert.Equal("args: [" + path + "]", Args(log));
+                    Assert.Equal("args: [" + path + "]", Sandbox.Args(log));
                     Assert.Contains(Switched, log);
                     File.Delete(sandbox.PlayerLog);
                 }
@@ -98,10 +93,10 @@ namespace AutoFrequency.Tests
                 sandbox.Players(options: "<indexBDMV>True</indexBDMV>");
                 sandbox.Rules("", Rule24);
                 string disc = BluRay(sandbox);
-                Assert.Equal("args: [" + disc + "\\BDMV\\index.bdmv]", Args(sandbox.Launch(disc)));
+                Assert.Equal("args: [" + disc + "\\BDMV\\index.bdmv]", Sandbox.Args(sandbox.Launch(disc)));
                 File.Delete(sandbox.PlayerLog);
                 string index = Path.Combine(disc, "BDMV", "index.bdmv");
-                Assert.Equal("args: [" + index + "]", Args(sandbox.Launch(index)));
+                Assert.Equal("args: [" + index + "]", Sandbox.Args(sandbox.Launch(index)));
             }
         }
 
@@ -129,7 +124,7 @@ namespace AutoFrequency.Tests
                 sandbox.Players();
                 sandbox.Rules("", Rule24);
                 string log = sandbox.Launch("http://example.org/stream");
-                Assert.Equal("args: [http://example.org/stream]", Args(log));
+                Assert.Equal("args: [http://example.org/stream]", Sandbox.Args(log));
                 Assert.False(File.Exists(sandbox.DisplayState));
             }
         }

@@ -95,6 +95,19 @@ namespace AutoFrequency.Tests
             return null;
         }
 
+        /// <summary>Shows the window on the given tab; PerformClick only acts on a button of the tab on show.</summary>
+        public static void ShowTab(Form form, string tab)
+        {
+            form.Show();
+            Find<TabControl>(form, "tabControl1").SelectedTab = Find<TabPage>(form, tab);
+        }
+
+        /// <summary>The first line of the stand-in player's log: the arguments it was started with.</summary>
+        public static string Args(string log)
+        {
+            return log.Split('\n')[0];
+        }
+
         /// <summary>Lets the form handle its pending messages until the condition holds or time runs out.</summary>
         public static bool Pump(Func<bool> condition, int milliseconds = 10000)
         {

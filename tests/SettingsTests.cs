@@ -82,8 +82,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabProgrammes");
+                Sandbox.ShowTab(form, "TabProgrammes");
                 var players = Get<ListView>(form, "listPrograms");
                 Assert.All(players.Items.Cast<ListViewItem>(), row => Assert.Equal(System.Drawing.Color.Red, row.ForeColor));
                 players.Items[4].Selected = true;
@@ -134,7 +133,7 @@ namespace AutoFrequency.Tests
                 {
                     form.Show();
                     Add(form, "23.976", "24.000", 0, "0. 1920 x 1080, 32 bits, 24 Hz");
-                    Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabProgrammes");
+                    Sandbox.ShowTab(form, "TabProgrammes");
                     Get<ListView>(form, "listPrograms").Items[1].Selected = true;
                     Get<TextBox>(form, "TextBoxVideoArgumentsNoTrans").Text = "dvd://{0}";
                     Get<CheckBox>(form, "CheckReturnFrequency").Checked = true;
@@ -162,8 +161,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabParameters");
+                Sandbox.ShowTab(form, "TabParameters");
                 var open = Get<Button>(form, "BtOpenDebugFolder");
                 Assert.False(open.Enabled);
                 Assert.False(Get<CheckBox>(form, "checkAdvanceMethod").Enabled);
@@ -203,8 +201,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabProfiles");
+                Sandbox.ShowTab(form, "TabProfiles");
                 var profiles = Get<ComboBox>(form, "cmbProfileNoTrans");
                 Get<Button>(form, "BtSave").PerformClick();
                 Create(form, "My Home 2!", true);
@@ -238,8 +235,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabProfiles");
+                Sandbox.ShowTab(form, "TabProfiles");
                 var profiles = Get<ComboBox>(form, "cmbProfileNoTrans");
                 Create(form, "Small");
                 Get<CheckBox>(form, "checkAutoLoadResolution").Checked = true;
@@ -285,8 +281,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "TabProgrammes");
+                Sandbox.ShowTab(form, "TabProgrammes");
                 var players = Get<ListView>(form, "listPrograms");
                 players.Items[1].Selected = true;
                 string program = Path.Combine(sandbox.Root, "afsecond");

@@ -13,8 +13,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Sandbox.Find<TabControl>(form, "tabControl1").SelectedTab = Sandbox.Find<TabPage>(form, "TabISO");
+                Sandbox.ShowTab(form, "TabISO");
                 var program = Sandbox.Find<Label>(form, "LabelVirtualDriveSelected");
                 var name = Sandbox.Find<Label>(form, "LabelVirtualDriveAppNameNoTrans");
                 var mount = Sandbox.Find<TextBox>(form, "MountVirtualDriveNoTrans");
@@ -35,8 +34,7 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
-                form.Show();
-                Sandbox.Find<TabControl>(form, "tabControl1").SelectedTab = Sandbox.Find<TabPage>(form, "TabISO");
+                Sandbox.ShowTab(form, "TabISO");
                 string other = Path.Combine(Sandbox.Bin, "AutoFrequency.exe");
                 string shown = Path.Combine(sandbox.Root, "shown");
                 Sandbox.Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), other,

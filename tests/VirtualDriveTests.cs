@@ -32,7 +32,7 @@ namespace AutoFrequency.Tests
                 foreach (string image in new[] { "film.iso", "film.img" })
                 {
                     string log = sandbox.Launch(DvdImage(sandbox, Path.Combine(sandbox.Root, image)));
-                    Assert.Equal("args: [" + drive + "]", log.Split('\n')[0]);
+                    Assert.Equal("args: [" + drive + "]", Sandbox.Args(log));
                     Assert.Contains("mode: 1920 1080 32 24|", log);
                     Assert.Empty(Directory.GetFileSystemEntries(drive));
                     File.Delete(sandbox.PlayerLog);
@@ -47,7 +47,7 @@ namespace AutoFrequency.Tests
             {
                 DvdImage(sandbox, Path.Combine(sandbox.Root, "films", "film.iso"));
                 string log = sandbox.Launch(Path.Combine(sandbox.Root, "films"));
-                Assert.Equal("args: [" + Path.Combine(sandbox.Root, "drives", "0") + "]", log.Split('\n')[0]);
+                Assert.Equal("args: [" + Path.Combine(sandbox.Root, "drives", "0") + "]", Sandbox.Args(log));
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(sandbox.Root, "drives", "0")));
             }
         }
