@@ -34,6 +34,21 @@ namespace AutoFrequency.Tests
             }
         }
 
+        /// <summary>Processes that end while the launcher lists the running ones: 40 at a time, each living 10 to 50 ms.</summary>
+        [Fact]
+        public void VideoPlaysWhileProcessesComeAndGo()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                sandbox.Players();
+                sandbox.Rules("", Rule24);
+                string video = Media.Mpeg2(Path.Combine(sandbox.Root, "film.m2v"));
+                Process.Start("bash", "-c 'for i in $(seq 40); do (while [ -d \"" + sandbox.Root + "\" ]; do sleep 0.0$((RANDOM % 5 + 1)); done) & done'").WaitForExit();
+                Assert.Contains(Switched, sandbox.Launch(video));
+                Assert.Equal("1920 1080 32 60", sandbox.Mode(0));
+            }
+        }
+
         [Fact]
         public void DvdFolderPlaysTheDiscFolder()
         {

@@ -66,6 +66,7 @@ namespace AutoFrequency.Tests
         {
             var launcher = Start("AutoFrequency.exe", string.Join(" ", arguments.Select(a => "\"" + a + "\"")));
             Assert.True(launcher.WaitForExit(60000), "the launcher did not end");
+            Assert.Equal(0, launcher.ExitCode);
             return File.Exists(PlayerLog) ? File.ReadAllText(PlayerLog) : "";
         }
 

@@ -354,13 +354,18 @@ namespace AutoFrenquency
 			// touching the display.
 			foreach (Process process in Process.GetProcesses())
 			{
-				if (process.ProcessName.Contains("AutoFrequency"))
+				string _processName;
+				// A process that ended after the listing has no name under Mono; it is neither
+				// another instance nor AnyDVD, so it is skipped.
+				try { _processName = process.ProcessName; }
+				catch (InvalidOperationException) { continue; }
+				if (_processName.Contains("AutoFrequency"))
 				{
 					countProcess++;
 				}
-				findAnyDVD = (process.ProcessName.Contains("AnyDVD") || findAnyDVD) ? true : false;
+				findAnyDVD = (_processName.Contains("AnyDVD") || findAnyDVD) ? true : false;
 				if (DebugMode)
-					tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Process running\t\t" + process.ProcessName);
+					tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Process running\t\t" + _processName);
 			}
 		}
 
@@ -548,9 +553,13 @@ namespace AutoFrenquency
 							// that process, matched by its full module path.
 							foreach (Process waitProcess in Process.GetProcessesByName(executableToCall.secondProcessName))
 							{
+								string _moduleFileName;
 								if (DebugMode)
 									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Process found\t\t" + waitProcess.ProcessName);
-								if (waitProcess.MainModule.FileName == executableToCall.secondProcess)
+								// A process that ended since the listing has no module: it is skipped.
+								try { _moduleFileName = waitProcess.MainModule.FileName; }
+								catch (InvalidOperationException) { continue; }
+								if (_moduleFileName == executableToCall.secondProcess)
 								{
 									if (DebugMode)
 										tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Process waiting\t\t" + waitProcess.ProcessName);
@@ -652,6 +661,8 @@ namespace AutoFrenquency
 
 		private void AutoFrequency_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
+			// Hidden here, the tray icon is not left to a finalizer that runs after Windows Forms has shut down.
+			AutoFrequencyNotifyIcon.Visible = false;
 			if (DebugMode)
 			{
 				tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + new string(System.Convert.ToChar("*"), 20) + " Stop Application (" + System.Windows.Forms.Application.ProductVersion + ") " + new string(System.Convert.ToChar("*"), 20));
