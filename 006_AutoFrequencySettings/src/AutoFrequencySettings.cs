@@ -409,6 +409,10 @@ namespace AutoFrequencySettings
                 m_oProcess.StartInfo.FileName = this.LblSecondProcessNoTrans.Text;
                 // The chosen program is started only to read its process name and is then killed.
                 m_oProcess.Start();
+                // Under Mono the new process is for a moment still a copy of this one, named after
+                // this one's executable; its name is read once it runs the chosen program.
+                while (Process.GetProcessById(m_oProcess.Id).ProcessName == Process.GetCurrentProcess().MainModule.FileName)
+                    System.Threading.Thread.Sleep(10);
                 this.lblSecondProcessNameNoTrans.Text = m_oProcess.ProcessName;
                 m_oProcess.Kill();
                 
