@@ -17,6 +17,6 @@ $(BIN)/libMediaInfo.so: stubs/mediainfo/mediainfo.c
 	gcc -shared -fPIC -O2 -Wall -o $@ $< -lmediainfo
 
 test: all
-	MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/AutoFrequency.Tests.csproj
+	MONO_IOMAP=all xvfb-run -a -s "-noreset -screen 0 1280x1024x24" dotnet test tests/AutoFrequency.Tests.csproj
 
 .PHONY: all test
