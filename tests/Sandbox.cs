@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -94,6 +96,23 @@ namespace AutoFrequency.Tests
                     return found;
             }
             return null;
+        }
+
+        [DllImport("libX11")]
+        static extern IntPtr XOpenIM(IntPtr display, IntPtr database, IntPtr name, IntPtr className);
+
+        /// <summary>
+        /// Mono 6.8 takes the pointer that XSetLocaleModifiers returns for a bool and reads its low byte
+        /// only, so about one process in sixteen opens no X input method, and then the keypad's keys type
+        /// nothing. This opens the input method that Mono skipped in this process.
+        /// </summary>
+        public static void OpenInputMethod()
+        {
+            object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            FieldInfo xim = keyboard.GetType().GetField("xim", BindingFlags.Instance | BindingFlags.NonPublic);
+            if ((IntPtr)xim.GetValue(keyboard) == IntPtr.Zero)
+                xim.SetValue(keyboard, XOpenIM((IntPtr)keyboard.GetType().GetField("display", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard), IntPtr.Zero, IntPtr.Zero, IntPtr.Zero));
         }
 
         /// <summary>Shows the window on the given tab; PerformClick only acts on a button of the tab on show.</summary>

@@ -260,6 +260,7 @@ namespace AutoFrequency.Tests
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
                 form.Show();
+                Sandbox.OpenInputMethod();
                 foreach (string name in new[] { "ComboBoxFrameRateFromNoTrans", "ComboBoxFrameRateToNoTrans" })
                 {
                     var box = Get<ComboBox>(form, name);
