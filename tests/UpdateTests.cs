@@ -85,7 +85,7 @@ namespace AutoFrequency.Tests
                 {
                     Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
                     var check = sandbox.Start("AutoFrequency.AutoUpdate.exe");
-                    var find = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"AutoFrequency update\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                    var find = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible --name \"AutoFrequency update\"") { UseShellExecute = false, RedirectStandardOutput = true });
                     Assert.True(find.WaitForExit(20000), "the question did not appear");
                     string window = find.StandardOutput.ReadLine();
                     // The No button, right of Yes in the box's button row.
