@@ -154,14 +154,11 @@ namespace AutoFrequency.Tests
             }
         }
 
-        /// <summary>
-        /// Clicks a button that opens a modal file dialog and answers it by typing the path and Return; the
-        /// script may then go on, for instance to answer a message box.
-        /// </summary>
-        public static void Answer(Sandbox sandbox, Button button, string path, string then = "")
+        /// <summary>Clicks a button that opens a modal file dialog and answers it by typing the path and Return.</summary>
+        public static void Answer(Sandbox sandbox, Button button, string path)
         {
             string script = Path.Combine(sandbox.Root, "answer.sh");
-            File.WriteAllText(script, "sleep 2\nxdotool type --delay 30 '" + path + "'\nxdotool key Return\n" + then);
+            File.WriteAllText(script, "xdotool search --sync --onlyvisible --name '^Open$'\nxdotool type --delay 30 '" + path + "'\nxdotool key Return\n");
             Process.Start("sh", script);
             button.PerformClick();
         }

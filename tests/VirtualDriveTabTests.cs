@@ -7,6 +7,27 @@ namespace AutoFrequency.Tests
 {
     public class VirtualDriveTabTests
     {
+        /// <summary>
+        /// Sees the refusal box through the messages sent to it, and answers it. Under Mono the Return that
+        /// closes the file dialog is at times delivered again to the box that follows, which then closes
+        /// before a script outside the process could find it.
+        /// </summary>
+        class RefusalWatch : IMessageFilter
+        {
+            public string Caption = "";
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                Form box = Control.FromHandle(m.HWnd)?.FindForm();
+                if (box != null && box.Text.Contains("lection d'application"))
+                {
+                    Caption = box.Text;
+                    box.DialogResult = DialogResult.OK;
+                }
+                return false;
+            }
+        }
+
         [Fact]
         public void ChoosingTheProgramFillsTheTextsForTheDriveIndex()
         {
@@ -36,10 +57,11 @@ namespace AutoFrequency.Tests
             {
                 Sandbox.ShowTab(form, "TabISO");
                 string other = Path.Combine(Sandbox.Bin, "AutoFrequency.exe");
-                string shown = Path.Combine(sandbox.Root, "shown");
-                Sandbox.Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), other,
-                    "timeout 20 xdotool search --sync --name 'lection d.application' > " + shown + "\nxdotool key Return\n");
-                Assert.NotEqual("", File.ReadAllText(shown));
+                var refusal = new RefusalWatch();
+                Application.AddMessageFilter(refusal);
+                Sandbox.Answer(sandbox, Sandbox.Find<Button>(form, "BtSelectExecVirtualDriveNoTrans"), other);
+                Application.RemoveMessageFilter(refusal);
+                Assert.NotEqual("", refusal.Caption);
                 Assert.Equal("", Sandbox.Find<Label>(form, "LabelVirtualDriveSelected").Text);
             }
         }
