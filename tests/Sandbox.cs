@@ -158,7 +158,7 @@ namespace AutoFrequency.Tests
         public static void Answer(Sandbox sandbox, Button button, string path)
         {
             string script = Path.Combine(sandbox.Root, "answer.sh");
-            File.WriteAllText(script, "xdotool search --sync --onlyvisible --name '^Open$'\nxdotool type --delay 30 '" + path + "'\nxdotool key Return\n");
+            File.WriteAllText(script, "timeout 20 xdotool search --sync --onlyvisible --name '^Open$' || exit\nxdotool type --delay 30 '" + path + "'\nxdotool key Return\n");
             Process.Start("sh", script);
             button.PerformClick();
         }

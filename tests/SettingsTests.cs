@@ -221,7 +221,7 @@ namespace AutoFrequency.Tests
                 Assert.Equal(4, Files(sandbox).Count(f => f.StartsWith("Cinema.AutoFrequency.")));
                 Assert.DoesNotContain(Files(sandbox), f => f.StartsWith("MyHome2."));
                 profiles.SelectedItem = "Cinema";
-                Process.Start("sh", "-c \"sleep 2; xdotool key Return\"");
+                Process.Start("sh", "-c \"timeout 20 xdotool search --sync --onlyvisible --name '^Yes$' && xdotool key Return\"");
                 Get<Button>(form, "BtDeleteProfile").PerformClick();
                 Assert.Equal(new[] { " AutoFrequency" }, profiles.Items.Cast<string>());
                 Assert.DoesNotContain(Files(sandbox), f => f.StartsWith("Cinema."));
