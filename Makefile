@@ -17,6 +17,7 @@ $(BIN)/libMediaInfo.so: stubs/mediainfo/mediainfo.c
 	gcc -shared -fPIC -O2 -Wall -o $@ $< -lmediainfo
 
 test: all
-	MONO_IOMAP=all xvfb-run -a -s "-noreset -screen 0 1280x1024x24" dotnet test tests/AutoFrequency.Tests.csproj
+	rm -rf $(BIN)/home && mkdir $(BIN)/home
+	MONO_IOMAP=all xvfb-run -a -s "-noreset -screen 0 1280x1024x24" dotnet test tests/AutoFrequency.Tests.csproj -- RunConfiguration.EnvironmentVariables.HOME=$(CURDIR)/$(BIN)/home
 
 .PHONY: all test
