@@ -122,7 +122,7 @@ namespace AutoFrequency.Tests
                 Check(form, "CheckListProfilesNoTrans", "Home", "Lire avec AutoFrequency");
                 Click(form, "BtConextProfile");
                 Assert.Equal("AutoFrequency.Home", Value(Registry.ClassesRoot, @"SystemFileAssociations\.avi\Shell\AutoFrequency", "SubCommands"));
-                Assert.Equal("\"" + Application.StartupPath + "\\AutoFrequency.exe\" \"/profile:\"Home \"%1\"", Value(Registry.LocalMachine, Explorer + @"CommandStore\shell\AutoFrequency.Home\Command"));
+                Assert.Equal("\"" + Application.StartupPath + "\\AutoFrequency.exe\" \"/profile:Home\" \"%1\"", Value(Registry.LocalMachine, Explorer + @"CommandStore\shell\AutoFrequency.Home\Command"));
                 Assert.Equal("Lire avec AutoFrequency", Value(Registry.ClassesRoot, @"SystemFileAssociations\.avi\Shell\AutoFrequencyDirect"));
                 Assert.Equal(command, Value(Registry.ClassesRoot, @"SystemFileAssociations\.avi\Shell\AutoFrequencyDirect\Command"));
                 Click(form, "BtUninstallConextProfile");

@@ -200,7 +200,7 @@ namespace AFRegistry
             key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\CommandStore\shell\AutoFrequency." + _profileName);
             key.SetValue("", _profileName);
             Microsoft.Win32.RegistryKey commandKey = key.CreateSubKey("Command");
-            commandKey.SetValue("", "\"" + applicationFullPath + "\" \"/profile:\"" + _profileName + " \"%1\"");
+            commandKey.SetValue("", "\"" + applicationFullPath + "\" \"/profile:" + _profileName + "\" \"%1\"");
         }
 
         public void addAutoPlayBD()
