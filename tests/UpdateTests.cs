@@ -72,6 +72,16 @@ namespace AutoFrequency.Tests
             using (var sandbox = English())
             {
                 Assert.EndsWith("AutoFrequency is up to date.\n", Check(sandbox, FreePort()));
+                int port = FreePort();
+                using (var server = Server("NotFound", port))
+                {
+                    Assert.EndsWith("AutoFrequency is up to date.\n", Check(sandbox, port));
+                    server.Kill();
+                }
+            }
+            using (var sandbox = new Sandbox())
+            {
+                Assert.EndsWith("AutoFrequency est à jour.\n", Check(sandbox, FreePort()));
             }
         }
 
@@ -80,18 +90,21 @@ namespace AutoFrequency.Tests
         {
             using (var sandbox = English())
             {
-                int port = FreePort();
-                using (var server = Server("1.2.0.0", port))
+                foreach (string version in new[] { "1.2.0.0", "1.1" })
                 {
-                    Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-                    var check = sandbox.Start("AutoFrequency.AutoUpdate.exe");
-                    var find = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible --name \"AutoFrequency update\"") { UseShellExecute = false, RedirectStandardOutput = true });
-                    Assert.True(find.WaitForExit(20000), "the question did not appear");
-                    string window = find.StandardOutput.ReadLine();
-                    // The No button, right of Yes in the box's button row.
-                    Process.Start("xdotool", "mousemove --window " + window + " 284 66 click 1").WaitForExit();
-                    Assert.True(check.WaitForExit(20000), "No did not end the program");
-                    server.Kill();
+                    int port = FreePort();
+                    using (var server = Server(version, port))
+                    {
+                        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+                        var check = sandbox.Start("AutoFrequency.AutoUpdate.exe");
+                        var find = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible --name \"AutoFrequency update\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                        Assert.True(find.WaitForExit(20000), "the question did not appear");
+                        string window = find.StandardOutput.ReadLine();
+                        // The No button, right of Yes in the box's button row.
+                        Process.Start("xdotool", "mousemove --window " + window + " 284 66 click 1").WaitForExit();
+                        Assert.True(check.WaitForExit(20000), "No did not end the program");
+                        server.Kill();
+                    }
                 }
             }
         }

@@ -22,7 +22,9 @@ namespace AutoFrequencyAutoUpdate
             chooseLanguage = afxmlfullaccessclass.GetLanguage();
             string[] AutoUpdateWindow;
             AFLanguage.AFLanguageClass afLanguageClass = new AFLanguage.AFLanguageClass();
-            afLanguageClass.chooseLanguage = chooseLanguage;
+            // With no language saved yet, the class keeps its default language, as the Settings window does.
+            if (chooseLanguage != "")
+                afLanguageClass.chooseLanguage = chooseLanguage;
             // The returned array is read at indexes 0 to 4, so it needs at least five entries.
             AutoUpdateWindow = afLanguageClass.getText("autoupdate");
             Console.WriteLine(AutoUpdateWindow[0] + Application.ProductVersion);
@@ -41,13 +43,13 @@ namespace AutoFrequencyAutoUpdate
                 // Any request or read failure is treated as having no online version.
                 newVersion = null;
             }
-            if (newVersion != null)
+            // Versions are compared part by part, so 1.10 is newer than 1.9.0.0; an answer that is
+            // no version, such as an error page, counts as no online version.
+            Version newVersionValue;
+            if (newVersion != null && Version.TryParse(newVersion, out newVersionValue))
             {
-                // On enlève les points :
-                int newVersionInt = Convert.ToInt32(newVersion.Replace(".", ""));
-                int currentVersionInt = Convert.ToInt32(Application.ProductVersion.Replace(".", ""));
                 // Si la version en ligne est supérieure à la version actuelle on propose d'aller télécharger la dernière version :
-                if (newVersionInt > currentVersionInt)
+                if (newVersionValue > new Version(Application.ProductVersion))
                 {
                     DialogResult rep = MessageBox.Show(AutoUpdateWindow[2], AutoUpdateWindow[3], MessageBoxButtons.YesNo);
                     if (rep == DialogResult.Yes)
