@@ -46,7 +46,8 @@ public int dmDisplayFrequency;
 
 
 
-	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+	// Ansi, as EnumDisplayDevices is imported without a CharSet and so binds to its ANSI entry point.
+	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
 	public struct DISPLAY_DEVICE
 	{
 		public int cb;
@@ -230,6 +231,8 @@ public string DevmodeToString(DEVMODE devMode, int _indice)
   public DEVMODE GetDevmode(int devNum, int modeNum)
   {
     DEVMODE devMode = new DEVMODE();
+    // EnumDisplaySettings reads the structure's size from dmSize.
+    devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
     // A negative devNum passes null, which queries the display device the calling thread is
     // running on.
     string devName = (devNum > -1) ? GetDeviceName(devNum) : null;
@@ -272,6 +275,7 @@ public string DevmodeToString(DEVMODE devMode, int _indice)
     arr[0] = "";
     string devName = GetDeviceName(devNum);
     DEVMODE devMode = new DEVMODE();
+    devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
     int modeNum = 0;
     int x = 0;
 	bool rr = true;
@@ -545,16 +549,17 @@ static int GetModeInfoOffsetForMonitorId(
   	//#########################################
 	//#########################################
 		// Change Windows Width and Height
+		// The monitor's source entry follows its target entry, or comes before it when the pair
+		// lists the source first.
+		int sourceModeOffset = (offset == (int) monitorIndex * 2 * 64) ? offset + 64 : offset - 64;
 		if(_width != 0 && _height != 0)
 		{
 			int widthOffsetValue = _width;
-			// Offsets 80 and 84 lie past the 64-byte target entry, at 16 and 20 bytes into the
-			// entry that follows it. The offset must still point at the target entry when these
-			// are written.
-			Marshal.WriteInt32(modeArray, offset + 80, widthOffsetValue);
+			// Width and height lie 16 and 20 bytes into the source entry.
+			Marshal.WriteInt32(modeArray, sourceModeOffset + 16, widthOffsetValue);
 		
 			Int32 heightOffsetValue = _height;
-			Marshal.WriteInt32(modeArray, offset + 84, heightOffsetValue);
+			Marshal.WriteInt32(modeArray, sourceModeOffset + 20, heightOffsetValue);
 			
 		}
 		
@@ -566,8 +571,8 @@ static int GetModeInfoOffsetForMonitorId(
 			// divide by 8 because color deep is shown off this way on DEVMODE
 			dmColorDeepValue = dmColorDeepValue / 8;
 			
-			// offset for source mode bits per pel
-			offset = offset + 88;
+			// offset for source mode bits per pel, 24 bytes into the source entry
+			offset = sourceModeOffset + 24;
 			Marshal.WriteInt32(modeArray, offset, dmColorDeepValue);
 		}
 
