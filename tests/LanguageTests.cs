@@ -35,6 +35,9 @@ namespace AutoFrequency.Tests
                 Choose(form, "Français");
                 Assert.Equal(new[] { "AutoFrequency Paramétrages", "Sauver", "De", "Afficher toutes les résolutions.", "seconde." },
                     new[] { form.Text, save.Text, columns[0].Text, (string)modes.Items[0], seconds.Text });
+                Form window = form;
+                new AFLanguageClass { chooseLanguage = "Deutsch" }.TranslateForm(ref window);
+                Assert.Equal(new[] { "AutoFrequency Paramétrages", "Sauver" }, new[] { form.Text, save.Text });
             }
         }
 
@@ -85,6 +88,7 @@ namespace AutoFrequency.Tests
                 "AutoFrequency update", "AutoFrequency is up to date." }, language.getText("autoupdate"));
             language.chooseLanguage = "Polski";
             Assert.Equal("AutoFrequency jest aktualny.", language.getText("autoupdate")[4]);
+            Assert.Equal(new string[] { null }, language.getText("none"));
         }
     }
 }

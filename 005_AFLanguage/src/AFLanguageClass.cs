@@ -87,8 +87,9 @@ namespace AFLanguage
             Control ctl;
 
             xmlDoc = GetInternalXmlFile(_form.Name);
-            // GetInternalXmlFile returns null when no resource exists, so this line throws for a
-            // form or language with no embedded file.
+            // GetInternalXmlFile returns null when no resource exists; the form then keeps its texts.
+            if (xmlDoc == null)
+                return;
             XmlElement root = xmlDoc.DocumentElement;
             
             // Get and update the formular name
@@ -394,7 +395,9 @@ namespace AFLanguage
             int i = 0;
 
             xmlDoc = GetInternalXmlFile(_fileName);
-            // Throws when no resource exists for this name and language, as in TranslateForm.
+            // With no resource for this name and language, the one-element array is returned as is.
+            if (xmlDoc == null)
+                return charactere;
             root = xmlDoc.DocumentElement;
 
             // Casting each child node to XmlElement throws if the root holds comments or stray
