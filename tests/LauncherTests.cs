@@ -155,7 +155,7 @@ namespace AutoFrequency.Tests
                 sandbox.Rules("Cinema.", "23.9 24.1 50 0 0 0 0");
                 sandbox.Rules("Small.", "23.9 24.1 24 720 1280 32 0");
                 sandbox.Players("Small.");
-                sandbox.Write("AutoFrequency.Profiles.Config.xml", "<AutoFrequency><Profiles><Profile name=\"Cinema\" />" +
+                sandbox.Write("AutoFrequency.Profiles.Config.xml", "<AutoFrequency><Profiles><Profile name=\"Tom's\" /><Profile name=\"Cinema\" />" +
                     "<Profile name=\"Small\"><DisplayResolution><PrimaryValue>1920</PrimaryValue><SecondaryValue>1080</SecondaryValue><DisplayId>0</DisplayId></DisplayResolution></Profile></Profiles></AutoFrequency>");
                 string video = Media.Mpeg2(Path.Combine(sandbox.Root, "film.m2v"));
                 Assert.Contains("mode: 1920 1080 32 50|", sandbox.Launch(video, "/profile:Cinema"));

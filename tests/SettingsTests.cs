@@ -235,6 +235,8 @@ namespace AutoFrequency.Tests
             using (var sandbox = new Sandbox())
             using (var form = new AutoFrequencySettings.AutoFrequencySettings())
             {
+                sandbox.Write("AutoFrequency.Profiles.Config.xml", "<AutoFrequency><Profiles><Profile name=\"Tom's\"><DisplayResolution><PrimaryValue>1920</PrimaryValue>" +
+                    "<SecondaryValue>1080</SecondaryValue><DisplayId>0</DisplayId></DisplayResolution></Profile></Profiles></AutoFrequency>");
                 Sandbox.ShowTab(form, "TabProfiles");
                 var profiles = Get<ComboBox>(form, "cmbProfileNoTrans");
                 Create(form, "Small");
@@ -250,6 +252,8 @@ namespace AutoFrequency.Tests
                 profiles.SelectedItem = "Small";
                 Assert.True(Get<CheckBox>(form, "checkAutoLoadResolution").Checked);
                 Assert.Equal(new[] { "1280", "720", "1" }, new[] { Get<TextBox>(form, "TxtAutoLoadWidthScreenNoTrans").Text, Get<TextBox>(form, "TxtAutoLoadHeightScreenNoTrans").Text, Get<ComboBox>(form, "ComboBoxDisplayChoice2NoTrans").SelectedIndex.ToString() });
+                profiles.SelectedItem = "Tom's";
+                Assert.Equal(new[] { "1920", "1080", "0" }, new[] { Get<TextBox>(form, "TxtAutoLoadWidthScreenNoTrans").Text, Get<TextBox>(form, "TxtAutoLoadHeightScreenNoTrans").Text, Get<ComboBox>(form, "ComboBoxDisplayChoice2NoTrans").SelectedIndex.ToString() });
             }
         }
 

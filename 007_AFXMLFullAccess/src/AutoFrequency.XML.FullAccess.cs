@@ -144,7 +144,8 @@ namespace AFXMLFullAccess
 			{
 				return autoLoadInformation ;
 			}
-			XmlNodeAux = XmlDoc.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name='{0}']",_profile));
+			// concat() with each apostrophe as its own "'" piece keeps a name such as Tom's one literal.
+			XmlNodeAux = XmlDoc.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name=concat('{0}','')]",_profile.Replace("'", "',\"'\",'")));
 			XmlNode profileXmlNode = XmlNodeAux[0];
 			if (profileXmlNode != null && profileXmlNode.ChildNodes.Count >0)
 			{
@@ -208,7 +209,7 @@ namespace AFXMLFullAccess
 			{
 				if (XmlDocRead != null)
 				{
-					XmlNodeAux = XmlDocRead.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name='{0}']",_profiles[i]));
+					XmlNodeAux = XmlDocRead.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name=concat('{0}','')]",_profiles[i].Replace("'", "',\"'\",'")));
 				}
 				else
 				{

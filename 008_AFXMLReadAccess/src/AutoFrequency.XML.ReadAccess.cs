@@ -214,7 +214,9 @@ namespace AFXMLReadAccess {
             } catch {
                 return autoLoadPars;
             }
-            XmlNodeList xNode = document.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name='{0}']", _profile));
+            // concat() with each apostrophe as its own "'" piece keeps a name such as Tom's one
+            // literal; the null that getProfiles lists for an empty file matches no name, as before.
+            XmlNodeList xNode = document.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name=concat('{0}','')]", (_profile ?? "").Replace("'", "',\"'\",'")));
             XmlNode findNode = xNode[0];
             if(findNode != null && findNode.ChildNodes.Count > 0) {
                 // Only the first child of the profile is read, and it must have at least three
