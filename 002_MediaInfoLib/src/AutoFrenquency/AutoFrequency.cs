@@ -110,9 +110,10 @@ namespace AutoFrenquency
 				virtualDriveProcess.Start();
 				virtualDriveProcess.WaitForExit();
 				DriveInfo driveHandle = new DriveInfo(vdDriveLetter);
-				// Polls once a second with no time limit; if the drive never becomes ready, this
-				// loop never ends.
-				while (driveHandle.IsReady==false)
+				// Polls once a second for 30 seconds at most, so a mount that fails, or a drive letter
+				// that the tool does not use, does not keep the hidden launcher waiting forever.
+				int _secondsWaited = 0;
+				while (driveHandle.IsReady==false && _secondsWaited++ < 30)
 				{
 
 					Thread.Sleep(new TimeSpan(0,0,1));
