@@ -215,17 +215,17 @@ namespace AutoFrequency.Tests
                 profiles.SelectedIndex = 0;
                 Assert.False(Get<Button>(form, "BtRenameProfile").Enabled || Get<Button>(form, "BtDeleteProfile").Enabled || Get<Panel>(form, "pnlAutoLoadNoTrans").Visible);
                 profiles.SelectedIndex = 1;
-                Get<TextBox>(form, "TxtProfileNewNameNoTrans").Text = "Cinema";
+                Get<TextBox>(form, "TxtProfileNewNameNoTrans").Text = "CinemaProfile";
                 Get<Button>(form, "BtRenameProfile").PerformClick();
-                Assert.Equal(new[] { " AutoFrequency", "Cinema" }, profiles.Items.Cast<string>());
-                Assert.Equal(4, Files(sandbox).Count(f => f.StartsWith("Cinema.AutoFrequency.")));
+                Assert.Equal(new[] { " AutoFrequency", "CinemaProfile" }, profiles.Items.Cast<string>());
+                Assert.Equal(4, Files(sandbox).Count(f => f.StartsWith("CinemaProfile.AutoFrequency.")));
                 Assert.DoesNotContain(Files(sandbox), f => f.StartsWith("MyHome2."));
-                profiles.SelectedItem = "Cinema";
+                profiles.SelectedItem = "CinemaProfile";
                 Process.Start("sh", "-c \"timeout 20 xdotool search --sync --onlyvisible --name '^Yes$' && xdotool key Return\"");
                 Get<Button>(form, "BtDeleteProfile").PerformClick();
                 Assert.Equal(new[] { " AutoFrequency" }, profiles.Items.Cast<string>());
-                Assert.DoesNotContain(Files(sandbox), f => f.StartsWith("Cinema."));
-                Assert.DoesNotContain("Cinema", File.ReadAllText(Path.Combine(sandbox.Config, "AutoFrequency.Profiles.Config.xml")));
+                Assert.DoesNotContain(Files(sandbox), f => f.StartsWith("CinemaProfile."));
+                Assert.DoesNotContain("CinemaProfile", File.ReadAllText(Path.Combine(sandbox.Config, "AutoFrequency.Profiles.Config.xml")));
             }
         }
 
@@ -296,6 +296,12 @@ namespace AutoFrequency.Tests
                 Assert.Equal(program, players.Items[1].SubItems[4].Text);
                 Assert.Contains("python3", players.Items[1].SubItems[5].Text);
                 Assert.True(Sandbox.Pump(() => !Process.GetProcesses().Any(p => Sandbox.CommandLine(p).Contains(program))), "the program was not stopped");
+                string launcher = Path.Combine(sandbox.Root, "afquick");
+                File.WriteAllText(launcher, "#!/bin/sh\nexit 0\n");
+                Process.Start("chmod", "+x " + launcher).WaitForExit();
+                Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectSecondProcessNoTrans"), launcher);
+                Assert.Equal(launcher, players.Items[1].SubItems[4].Text);
+                Assert.NotEqual("", players.Items[1].SubItems[5].Text);
             }
         }
     }

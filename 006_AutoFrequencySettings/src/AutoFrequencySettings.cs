@@ -243,18 +243,16 @@ namespace AutoFrequencySettings
 
             m_isValid = m_isValid && this.IsNumericValide(this.ComboBoxFrameRateFromNoTrans.Text);
             m_isValid = m_isValid && this.IsNumericValide(this.ComboBoxFrameRateToNoTrans.Text);
-            // Removing the dot compares "23.976" as 23976 against "29.970" as 29970. The ordering
-            // is right only when both texts carry the same number of decimals, as the preset
-            // "xx.xxx" entries do.
+            // The rates are compared as numbers, so "24" is above "23.976" whatever their decimals.
             m_isValid = m_isValid && 
-                            (Convert.ToInt32(this.ComboBoxFrameRateFromNoTrans.Text.Replace(".","")) 
-                             <= Convert.ToInt32(this.ComboBoxFrameRateToNoTrans.Text.Replace(".", ""))); // trick for comparing 23.976 with 29.97 
+                            (Convert.ToDecimal(this.ComboBoxFrameRateFromNoTrans.Text, System.Globalization.CultureInfo.InvariantCulture) 
+                             <= Convert.ToDecimal(this.ComboBoxFrameRateToNoTrans.Text, System.Globalization.CultureInfo.InvariantCulture));
 
             if (    this.ComboBoxDisplayChoiceNoTrans.Text != "" &&
                     this.ComboBoxResolutionChoiceNoTrans.Text != "" &&
                     this.ComboBoxFrameRateToNoTrans.Text != "" &&
                     this.ComboBoxFrameRateFromNoTrans.Text != "" &&
-                    this.ListAutoRefresh.FindItemWithText(this.ComboBoxFrameRateFromNoTrans.Text) == null
+                    (this.ListAutoRefresh.Items.Count == 0 || this.ListAutoRefresh.FindItemWithText(this.ComboBoxFrameRateFromNoTrans.Text, false, 0, false) == null)
                )
             {
                 if (m_isValid)
@@ -386,9 +384,13 @@ namespace AutoFrequencySettings
 
         private void BtSelectVideoExec_Click(object sender, EventArgs e)
         {
-            this.LabelVideoSelected.Text = GetOpenFileDialog("Fichier application|*.exe");
-            if (this.LabelVideoSelected.Text != "") 
+            string m_sPath = GetOpenFileDialog("Fichier application|*.exe");
+            // A cancelled dialog leaves the label, and so the selected row's executable, as they were.
+            if (m_sPath != "")
+            {
+                this.LabelVideoSelected.Text = m_sPath;
                 this.TextBoxVideoArgumentsNoTrans.Text = "\"{0}\"";
+            }
 
             // update listview game list
             if (this.listPrograms.SelectedItems.Count == 1)
@@ -409,12 +411,22 @@ namespace AutoFrequencySettings
                 m_oProcess.StartInfo.FileName = this.LblSecondProcessNoTrans.Text;
                 // The chosen program is started only to read its process name and is then killed.
                 m_oProcess.Start();
-                // Under Mono the new process is for a moment still a copy of this one, named after
-                // this one's executable; its name is read once it runs the chosen program.
-                while (Process.GetProcessById(m_oProcess.Id).ProcessName == Process.GetCurrentProcess().MainModule.FileName)
-                    System.Threading.Thread.Sleep(10);
-                this.lblSecondProcessNameNoTrans.Text = m_oProcess.ProcessName;
-                m_oProcess.Kill();
+                // A program that ends at once, such as a launcher, leaves no process to read or kill;
+                // its name is then its file name, as Windows names a process.
+                this.lblSecondProcessNameNoTrans.Text = Path.GetFileNameWithoutExtension(this.LblSecondProcessNoTrans.Text);
+                try
+                {
+                    // Under Mono the new process is for a moment still a copy of this one, named after
+                    // this one's executable; its name is read once it runs the chosen program.
+                    while (Process.GetProcessById(m_oProcess.Id).ProcessName == Process.GetCurrentProcess().MainModule.FileName)
+                        System.Threading.Thread.Sleep(10);
+                    this.lblSecondProcessNameNoTrans.Text = m_oProcess.ProcessName;
+                    m_oProcess.Kill();
+                }
+                catch (InvalidOperationException)
+                { }
+                catch (ArgumentException)
+                { }
                 
             }
 
@@ -566,9 +578,17 @@ namespace AutoFrequencySettings
 
         private void CheckAutoUpdate_CheckedChanged(object sender, EventArgs e)
         {
-            // OpenSubKey returns null when the key is missing. Both branches below then do
-            // nothing.
-            Microsoft.Win32.RegistryKey m_oRegKEY = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            // OpenSubKey returns null when the key is missing, and the key is taken as null when the
+            // user may not write to it. Both branches below then do nothing.
+            Microsoft.Win32.RegistryKey m_oRegKEY;
+            try
+            {
+                m_oRegKEY = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            }
+            catch (System.Security.SecurityException)
+            {
+                m_oRegKEY = null;
+            }
             if (this.CheckAutoUpdate.Checked && m_oRegKEY != null)
             {
                 // The quotes keep the path intact if it contains spaces.
@@ -581,6 +601,8 @@ namespace AutoFrequencySettings
                 if (m_oRegKEY.GetValue("AutoFrequencyAutoUpdate") != null)
                     m_oRegKEY.DeleteValue("AutoFrequencyAutoUpdate");
             }
+            if (m_oRegKEY != null)
+                m_oRegKEY.Close();
         }
 
         // Profile management
@@ -604,7 +626,8 @@ namespace AutoFrequencySettings
             m_oNewFileName = m_oAlphaOnly.ToString();
 
             // A name is kept only if it is non-empty, not already listed and not "Profile". Files
-            // whose names contain "Profile" are skipped when copying, renaming and deleting.
+            // whose names contain "Profile" after the profile's prefix, such as the shared
+            // AutoFrequency.Profiles.Config.xml, are skipped when copying, renaming and deleting.
             if ((m_oNewFileName != "") && (this.cmbProfileNoTrans.FindStringExact(m_oNewFileName) == -1) && (m_oNewFileName != "Profile"))
             {
                 this.cmbProfileNoTrans.Items.Add(m_oNewFileName);
@@ -627,7 +650,7 @@ namespace AutoFrequencySettings
 
                     foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.Config.xml"))
                     {
-                        if (!m_File.Name.Contains("Profile"))
+                        if (!m_File.Name.Substring(m_Xmlfile.Length).Contains("Profile"))
                         {
                             // The source prefix is swapped for the new name. For example,
                             // "Home.AutoFrequency.X.config.xml" becomes
@@ -744,7 +767,7 @@ namespace AutoFrequencySettings
                 // profile's unprefixed files stay.
                 foreach (FileInfo m_File in m_Directory.GetFiles(this.cmbProfileNoTrans.Text + ".AutoFrequency.*.Config.xml"))
                 {
-                    if (!m_File.Name.Contains("Profile"))
+                    if (!m_File.Name.Substring(this.cmbProfileNoTrans.Text.Length + 1).Contains("Profile"))
                     {
                         File.Delete(m_File.FullName);
                     }
@@ -809,7 +832,7 @@ namespace AutoFrequencySettings
 
                 foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.Config.xml"))
                 {
-                    if (!m_File.Name.Contains("Profile"))
+                    if (!m_File.Name.Substring(m_Xmlfile.Length).Contains("Profile"))
                     {
                         // Files are moved rather than copied, so the old profile's files no longer
                         // exist under the old prefix.
