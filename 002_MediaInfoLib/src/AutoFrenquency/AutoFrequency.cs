@@ -88,7 +88,8 @@ namespace AutoFrenquency
 
 		/// <summary>
 		/// Mounts the image with the configured virtual drive tool and blocks until the configured
-		/// drive letter reports ready. Nothing happens when no virtual drive is configured.
+		/// drive letter reports ready, for 30 seconds at most. Nothing happens when no virtual drive
+		/// is configured.
 		/// </summary>
 		private void getVirtualDriveInfo(AFXMLReadAccess.AFXMLReadAccessClass _xmlTreatment, string _isoFile)
 		{
