@@ -289,17 +289,20 @@ namespace AutoFrequency.Tests
                 Sandbox.ShowTab(form, "TabProgrammes");
                 var players = Get<ListView>(form, "listPrograms");
                 players.Items[1].Selected = true;
-                string program = Path.Combine(sandbox.Root, "afsecond");
-                File.WriteAllText(program, "#!/usr/bin/python3\nimport time\ntime.sleep(30)\n");
-                Process.Start("chmod", "+x " + program).WaitForExit();
-                Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectSecondProcessNoTrans"), program);
+                // Writes an executable script and chooses it as the row's second program.
+                string Choose(string name, string text)
+                {
+                    string path = Path.Combine(sandbox.Root, name);
+                    File.WriteAllText(path, text);
+                    Process.Start("chmod", "+x " + path).WaitForExit();
+                    Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectSecondProcessNoTrans"), path);
+                    return path;
+                }
+                string program = Choose("afsecond", "#!/usr/bin/python3\nimport time\ntime.sleep(30)\n");
                 Assert.Equal(program, players.Items[1].SubItems[4].Text);
                 Assert.Contains("python3", players.Items[1].SubItems[5].Text);
                 Assert.True(Sandbox.Pump(() => !Process.GetProcesses().Any(p => Sandbox.CommandLine(p).Contains(program))), "the program was not stopped");
-                string launcher = Path.Combine(sandbox.Root, "afquick");
-                File.WriteAllText(launcher, "#!/bin/sh\nexit 0\n");
-                Process.Start("chmod", "+x " + launcher).WaitForExit();
-                Sandbox.Answer(sandbox, Get<Button>(form, "BtSelectSecondProcessNoTrans"), launcher);
+                string launcher = Choose("afquick", "#!/bin/sh\nexit 0\n");
                 Assert.Equal(launcher, players.Items[1].SubItems[4].Text);
                 Assert.NotEqual("", players.Items[1].SubItems[5].Text);
             }
