@@ -76,7 +76,7 @@ namespace AutoFrenquency
 			this.TopMost = true;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AutoFrequency_FormClosing);
 			this.Load += new System.EventHandler(this.AutoFrequency_Load);
-			this.Shown += new System.EventHandler(this.AutoFrequency_Activated);
+			this.Shown += new System.EventHandler(this.AutoFrequency_Shown);
 			this.ResumeLayout(false);
 
 		}
@@ -214,7 +214,7 @@ namespace AutoFrenquency
 			if (DebugMode)
 			{
 				tw = new System.IO.StreamWriter(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\AutoFrequency\\debug.log", true);
-				tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + new string(System.Convert.ToChar("*"), 20) + " Start Application (" + System.Windows.Forms.Application.ProductVersion + ") " + new string(System.Convert.ToChar("*"), 20));
+				tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + new string('*', 20) + " Start Application (" + System.Windows.Forms.Application.ProductVersion + ") " + new string('*', 20));
 				if (profile != "")
 					tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Profile\t\t\t" + profile);
 			}
@@ -230,8 +230,7 @@ namespace AutoFrenquency
 				{
 					// A trailing quote, which a command line can leave after a quoted path ending
 					// in a backslash, is stripped and the backslash put back.
-					string _workingDirTemp = (arg.EndsWith("\"")) ? arg.TrimEnd(new char[] {'\"'}) + "\\" : arg;
-					_workingDirectory = _workingDirTemp;
+					_workingDirectory = (arg.EndsWith("\"")) ? arg.TrimEnd(new char[] {'\"'}) + "\\" : arg;
 					if (DebugMode)
 						tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Startup args\t\t" + _workingDirectory);
 					if (argTypeFound == AFXMLReadAccess.AFXMLReadAccessClass.VideoType.Nothing && File.Exists(_workingDirectory))
@@ -312,7 +311,7 @@ namespace AutoFrenquency
 					{
 						// A mounted image takes priority: when a virtual drive letter is set, its
 						// root is scanned instead of the argument path.
-						_folderToVerify = (vdDriveLetter != "") ? _folderToVerify = vdDriveLetter.EndsWith("\\") ? vdDriveLetter : vdDriveLetter + "\\" : _workingDirectory.EndsWith("\\") ? _workingDirectory : _workingDirectory + "\\";
+						_folderToVerify = (vdDriveLetter != "") ? vdDriveLetter.EndsWith("\\") ? vdDriveLetter : vdDriveLetter + "\\" : _workingDirectory.EndsWith("\\") ? _workingDirectory : _workingDirectory + "\\";
 						if (DebugMode)
 							tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " directory found\t\t" + _folderToVerify);
 						verifyOpticalDiscStructure(_folderToVerify, (vdDriveLetter != "") ? vdDriveLetter : _workingDirectory);
@@ -365,7 +364,7 @@ namespace AutoFrenquency
 				{
 					countProcess++;
 				}
-				findAnyDVD = (_processName.Contains("AnyDVD") || findAnyDVD) ? true : false;
+				findAnyDVD = _processName.Contains("AnyDVD") || findAnyDVD;
 				if (DebugMode)
 					tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Process running\t\t" + _processName);
 			}
@@ -375,7 +374,7 @@ namespace AutoFrenquency
 		/// Reads the frame rate, switches the display to the matching profile entry, runs the
 		/// player and waits for it, then unmounts and restores the display.
 		/// </summary>
-		private void ExectuteFileName()
+		private void ExecuteFileName()
 		{
 			MediaInfoLib.MediaInfo miCore = new MediaInfoLib.MediaInfo();
 			AFDisplayClass.AFDisplay displayHandler = new AFDisplayClass.AFDisplay();
@@ -451,9 +450,9 @@ namespace AutoFrenquency
 							{
 								tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Current refresh\t\t" + System.Convert.ToString(currentDisplay.refresh));
 								if (currentDisplay.height!=0 && currentDisplay.width!=0)
-									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Current resolution\t\t" + System.Convert.ToString(currentDisplay.width + " x " + currentDisplay.height));
+									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Current resolution\t\t" + currentDisplay.width + " x " + currentDisplay.height);
 								if (currentDisplay.colorDeep!=0)
-									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Current color\t\t" + System.Convert.ToString(currentDisplay.colorDeep + "bits"));
+									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Current color\t\t" + currentDisplay.colorDeep + "bits");
 								tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " display device\t\t" + _deviceName);
 							}
 							AutoFrequencyNotifyIcon.Text = displayHandler.DevmodeToString(currentDEVMODE, -1);
@@ -478,9 +477,9 @@ namespace AutoFrenquency
 							{
 								tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " New refresh\t\t\t" + System.Convert.ToString(modifiedDisplay.refresh));
 								if (modifiedDisplay.height!=0 && modifiedDisplay.width!=0)
-									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " New resolution\t\t" + System.Convert.ToString(modifiedDisplay.width + " x " + modifiedDisplay.height));
+									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " New resolution\t\t" + modifiedDisplay.width + " x " + modifiedDisplay.height);
 								if (modifiedDisplay.colorDeep!=0)
-									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " New color\t\t\t" + System.Convert.ToString(modifiedDisplay.colorDeep + "bits"));
+									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " New color\t\t\t" + modifiedDisplay.colorDeep + "bits");
 								tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " display device\t\t" + _deviceName);
 							}
 							AutoFrequencyNotifyIcon.Text = refreshList[0].ChildNodes[1].InnerText;
@@ -498,7 +497,7 @@ namespace AutoFrenquency
 								// index.bdmv rather than as a folder.
 								FileInsteadOfDir = sourceDirectory + (sourceDirectory.EndsWith("\\") ? "BDMV\\index.bdmv" : "\\BDMV\\index.bdmv");
 								if (DebugMode)
-									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Convert to index.bdmv\t" + System.Convert.ToString(sourceDirectory));
+									tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Convert to index.bdmv\t" + sourceDirectory);
 							}
 						}
 						executableToCall = (FileInsteadOfDir != "" && indexBDMV != false) ?
@@ -539,11 +538,11 @@ namespace AutoFrenquency
 							// Gives the display time to settle after a mode switch before the
 							// player starts.
 							if (executableToCall.playerTimer > 0 && (!(modifiedDisplay.isEqual(currentDisplay))))
-								Thread.Sleep(new TimeSpan(0, 0, (int)executableToCall.playerTimer));
+								Thread.Sleep(new TimeSpan(0, 0, executableToCall.playerTimer));
 							
 							if (popup)
 							{
-								helloWorldForm goingForm = new helloWorldForm();
+								PopupForm goingForm = new PopupForm();
 							
 								goingForm.ShowDialog(this);
 							}
@@ -625,7 +624,7 @@ namespace AutoFrenquency
 		/// Runs from the Shown event: a duplicate instance closes, no media opens the settings
 		/// program, and anything else is played.
 		/// </summary>
-		private void verifyExcetuion()
+		private void verifyExecution()
 		{
 			if (countProcess > 1)
 			{
@@ -651,14 +650,14 @@ namespace AutoFrenquency
 					Close();
 				}
 				else
-					ExectuteFileName();
+					ExecuteFileName();
 
 			}
 		}
 
-		private void AutoFrequency_Activated(object sender, System.EventArgs e)
+		private void AutoFrequency_Shown(object sender, System.EventArgs e)
 		{
-			verifyExcetuion();
+			verifyExecution();
 		}
 
 		private void AutoFrequency_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -667,7 +666,7 @@ namespace AutoFrenquency
 			AutoFrequencyNotifyIcon.Visible = false;
 			if (DebugMode)
 			{
-				tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + new string(System.Convert.ToChar("*"), 20) + " Stop Application (" + System.Windows.Forms.Application.ProductVersion + ") " + new string(System.Convert.ToChar("*"), 20));
+				tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + new string('*', 20) + " Stop Application (" + System.Windows.Forms.Application.ProductVersion + ") " + new string('*', 20));
 				tw.Close();
 			}
 

@@ -8,12 +8,12 @@ namespace AutoFrenquency
 	/// Small window shown before the player starts; it closes itself after a few seconds so that
 	/// playback goes on.
 	/// </summary>
-	public class helloWorldForm : System.Windows.Forms.Form
+	public class PopupForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label messageLabel;
 		private System.Windows.Forms.Timer closeTimer;
 
-		public helloWorldForm()
+		public PopupForm()
 		{
 			this.messageLabel = new System.Windows.Forms.Label();
 			this.closeTimer = new System.Windows.Forms.Timer();
@@ -25,14 +25,14 @@ namespace AutoFrenquency
 			this.ClientSize = new System.Drawing.Size(300, 80);
 			this.Controls.Add(this.messageLabel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-			this.Name = "helloWorldForm";
+			this.Name = "PopupForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "AutoFrequency";
 			this.TopMost = true;
-			this.Shown += new System.EventHandler(this.helloWorldForm_Shown);
+			this.Shown += new System.EventHandler(this.PopupForm_Shown);
 		}
 
-		private void helloWorldForm_Shown(object sender, System.EventArgs e)
+		private void PopupForm_Shown(object sender, System.EventArgs e)
 		{
 			closeTimer.Start();
 		}
