@@ -189,11 +189,11 @@ public int dmDisplayFrequency;
 
 	
 
-public string DevmodeToString(DEVMODE devMode, int _indice)
+public string DevmodeToString(DEVMODE devMode, int _index)
   {
 	// An index of -1 or lower leaves out the "N. " prefix.
-	string _indiceT = _indice > -1 ? Convert.ToString(_indice) +". " : "";
-    return _indiceT + devMode.dmPelsWidth.ToString() + " x " + 
+	string _prefix = _index > -1 ? Convert.ToString(_index) +". " : "";
+    return _prefix + devMode.dmPelsWidth.ToString() + " x " + 
       devMode.dmPelsHeight.ToString() + ", " +
       devMode.dmBitsPerPel.ToString() + " bits, " +
       devMode.dmDisplayFrequency.ToString() + " Hz";
@@ -336,8 +336,7 @@ public string DevmodeToString(DEVMODE devMode, int _indice)
 //####################################################
   public DEVMODE getCurrentDEVMODE(int devNum)
   {
-    DEVMODE devMode = GetDevmode(devNum, -1); 
-    return devMode;
+    return GetDevmode(devNum, -1);
   }
 
 //####################################################
@@ -436,12 +435,12 @@ static int GetModeInfoOffsetForMonitorId(
 	uint numBytes = (numModeArrayElements * SIZE_OF_DISPLAYCONFIG_MODE_INFO);
 	// Each monitor is assumed to take two 64-byte mode entries. For example, monitorIndex 1 gives
 	// 1 * 2 * 64 = 128.
-	int offset = (int) monitorIndex * 2 * 64;
+	int offset = (int) monitorIndex * 2 * (int) SIZE_OF_DISPLAYCONFIG_MODE_INFO;
 
 	//  If there are not enough elements in the list,
 	//  monitorIndex is treated as invalid.
 	//
-	if (offset + 64 >= (int) numBytes)
+	if (offset + (int) SIZE_OF_DISPLAYCONFIG_MODE_INFO >= (int) numBytes)
 	{
 		return -1; // Couldn't find information
 	}
@@ -458,7 +457,7 @@ static int GetModeInfoOffsetForMonitorId(
 	{
 		//  Add 64, which is the size of the target mode info
 		//
-		offset += 64;
+		offset += (int) SIZE_OF_DISPLAYCONFIG_MODE_INFO;
 	}
 
 	modeInfoType = (uint) Marshal.ReadInt32(pModeArray, offset);
@@ -529,17 +528,14 @@ static int GetModeInfoOffsetForMonitorId(
 		// Refresh Rate hz changes
 		if(_refreshRate != 0)
 		{
-			// CDS_VIDEOPARAMETERS is 0x20, so it is used here as byte offset 32 inside the target
-			// mode info, not as a flag. That is where the vertical sync numerator is written, and
-			// changing the constant would move this write.
-			int sourceOffset = offset + CDS_VIDEOPARAMETERS; // offset of the vertical sync frequency numerator
-			Marshal.WriteInt32(modeArray, sourceOffset, _refreshRate); // set Refresh Hz
+			int vSyncNumeratorOffset = offset + 32; // offset of the vertical sync frequency numerator
+			Marshal.WriteInt32(modeArray, vSyncNumeratorOffset, _refreshRate); // set Refresh Hz
 
 			// Set the matching denominator to 1
-			int PfiOffset =  36; // offset of the vertical sync frequency denominator
+			int vSyncDenominatorOffset =  36; // offset of the vertical sync frequency denominator
 			// The rate is stored as numerator over denominator, and a denominator of 1 makes the
 			// applied rate exactly _refreshRate. For example, writing 60 and 1 gives 60/1 = 60 Hz.
-			Marshal.WriteInt32(modeArray, offset + PfiOffset, 1);
+			Marshal.WriteInt32(modeArray, offset + vSyncDenominatorOffset, 1);
 		}
 		
 
@@ -551,29 +547,22 @@ static int GetModeInfoOffsetForMonitorId(
 		// Change Windows Width and Height
 		// The monitor's source entry follows its target entry, or comes before it when the pair
 		// lists the source first.
-		int sourceModeOffset = (offset == (int) monitorIndex * 2 * 64) ? offset + 64 : offset - 64;
+		int sourceModeOffset = (offset == (int) monitorIndex * 2 * (int) SIZE_OF_DISPLAYCONFIG_MODE_INFO) ? offset + (int) SIZE_OF_DISPLAYCONFIG_MODE_INFO : offset - (int) SIZE_OF_DISPLAYCONFIG_MODE_INFO;
 		if(_width != 0 && _height != 0)
 		{
-			int widthOffsetValue = _width;
 			// Width and height lie 16 and 20 bytes into the source entry.
-			Marshal.WriteInt32(modeArray, sourceModeOffset + 16, widthOffsetValue);
+			Marshal.WriteInt32(modeArray, sourceModeOffset + 16, _width);
 		
-			Int32 heightOffsetValue = _height;
-			Marshal.WriteInt32(modeArray, sourceModeOffset + 20, heightOffsetValue);
+			Marshal.WriteInt32(modeArray, sourceModeOffset + 20, _height);
 			
 		}
 		
 		// Change Color Deep bits per pel
 		if(_colorDeep != 0)
 		{
-			Int32 dmColorDeepValue = _colorDeep;
-			
 			// divide by 8 because color deep is shown off this way on DEVMODE
-			dmColorDeepValue = dmColorDeepValue / 8;
-			
 			// offset for source mode bits per pel, 24 bytes into the source entry
-			offset = sourceModeOffset + 24;
-			Marshal.WriteInt32(modeArray, offset, dmColorDeepValue);
+			Marshal.WriteInt32(modeArray, sourceModeOffset + 24, _colorDeep / 8);
 		}
 
 		
@@ -665,10 +654,10 @@ static int GetModeInfoOffsetForMonitorId(
 	// READ CURRENT REFRESH RATE HZ
 	//#######################################################
 	//#######################################################		
-		uint RefreshE = (uint)Marshal.ReadInt32(modeArray, offset+CDS_VIDEOPARAMETERS); 
-		uint RefreshD = (uint)Marshal.ReadInt32(modeArray, offset+36); 
+		uint RefreshNumerator = (uint)Marshal.ReadInt32(modeArray, offset+32); 
+		uint RefreshDenominator = (uint)Marshal.ReadInt32(modeArray, offset+36); 
 		// The result is truncated by integer division. For example, 59940 / 1000 gives 59, not 60.
-		uint Refresh = RefreshE / RefreshD;
+		uint Refresh = RefreshNumerator / RefreshDenominator;
 		
 		// Free allocated buffers and return
 		Marshal.FreeHGlobal(pathArray);
@@ -682,16 +671,11 @@ static int GetModeInfoOffsetForMonitorId(
 		System.OperatingSystem osInfo = System.Environment.OSVersion;
 		System.Version osInfoVersion = osInfo.Version;
 		
-		bool _Win7IsTrue =false;
-		
 		//==================
 		// Works for Microsoft Windows 7, Windows 7 SP1
-		if (osInfo.Platform == PlatformID.Win32NT 
+		return osInfo.Platform == PlatformID.Win32NT 
 		        && osInfoVersion.Major == 6 
-		        && osInfoVersion.Minor != 0)
-		   _Win7IsTrue = true;
-
-		return _Win7IsTrue;
+		        && osInfoVersion.Minor != 0;
 	}
 	
     }
