@@ -135,7 +135,7 @@ namespace AFRegistry
             }
         }
 
-        public void removeDirectRigthClickSubMenu(string _extension)
+        public void removeDirectRightClickSubMenu(string _extension)
         {
             Microsoft.Win32.RegistryKey key;
             if (_extension.StartsWith("."))
@@ -163,7 +163,6 @@ namespace AFRegistry
                 key = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(_extension + "\\Shell");
             }
             key.CreateSubKey("AutoFrequencyDirect").SetValue("", _name);
-            key.CreateSubKey("AutoFrequencyDirect\\Command");
             key.CreateSubKey("AutoFrequencyDirect\\Command").SetValue("", "\"" + applicationFullPath + "\" \"%1\"");
         }
 

@@ -951,7 +951,7 @@ namespace AutoFrequencySettings
                 {
                     // Profile names containing a space use a direct context sub-menu entry.
                     if (m_oItemProfil.Contains(" "))
-                        m_oAFRegistry.removeDirectRigthClickSubMenu(m_oItemContextMenu);
+                        m_oAFRegistry.removeDirectRightClickSubMenu(m_oItemContextMenu);
                     else
                         m_oAFRegistry.removeRightClickSubMenu(m_oItemContextMenu, m_oItemProfil);
                 }
