@@ -24,7 +24,7 @@ namespace AFXMLFullAccess
 		/// The leading space is part of the value and it is compared literally, in the setter of
 		/// SelectedProfile and as the first entry of getProfiles.
 		/// </summary>
-		public const string defaultPorfile = " AutoFrequency";
+		public const string defaultProfile = " AutoFrequency";
 
         public enum VideoType
         {
@@ -73,7 +73,7 @@ namespace AFXMLFullAccess
             get { return selectedProfile; }
             set
             {
-            	selectedProfile = (value != defaultPorfile && value !="") ? value +"." : "";
+            	selectedProfile = (value != defaultProfile && value !="") ? value +"." : "";
             }
         }
 
@@ -83,7 +83,7 @@ namespace AFXMLFullAccess
 		/// </summary>
 		public string [] getProfiles()
 		{
-			string [] profiles = new string [] {defaultPorfile};
+			string [] profiles = new string [] {defaultProfile};
 			int position =1;
 			XmlDocument XmlDoc;
 			XmlNode XmlNodeAux;

@@ -14,7 +14,7 @@ namespace AFXMLReadAccess {
         /// The leading space is part of the value; SelectedProfile only treats the default profile
         /// as default when it matches this string exactly, space included.
         /// </summary>
-        public const string defaultPorfile = " AutoFrequency";
+        public const string defaultProfile = " AutoFrequency";
 
         private string xmlPath = "";
         private string selectedProfile = "";
@@ -47,7 +47,7 @@ namespace AFXMLReadAccess {
             set {
                 // The default profile and an empty value both store "", so the bare file names are
                 // used; any other name gets a trailing dot to act as a file-name prefix.
-                selectedProfile = value != defaultPorfile && value != "" ? value + "." : "";
+                selectedProfile = value != defaultProfile && value != "" ? value + "." : "";
             }
             get {
                 return selectedProfile;

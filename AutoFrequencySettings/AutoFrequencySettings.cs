@@ -24,7 +24,7 @@ namespace AutoFrequencySettings
         /// profile combo. It also cannot clash with a created or renamed profile, because those
         /// names keep only letters and digits.
         /// </summary>
-        public const string defaultPorfile = " AutoFrequency";
+        public const string defaultProfile = " AutoFrequency";
         public AutoFrequencySettings()
         {
             InitializeComponent();
@@ -176,7 +176,7 @@ namespace AutoFrequencySettings
             this.CheckListProfilesNoTrans.Items.AddRange(m_oAFXMLFA.getProfiles());
             // This expects getProfiles to include the default profile. FindStringExact returns -1
             // otherwise, and RemoveAt then throws.
-            this.CheckListProfilesNoTrans.Items.RemoveAt(this.CheckListProfilesNoTrans.FindStringExact(AutoFrequencySettings.defaultPorfile));
+            this.CheckListProfilesNoTrans.Items.RemoveAt(this.CheckListProfilesNoTrans.FindStringExact(AutoFrequencySettings.defaultProfile));
             // The last entry is the message text Items[7], added next to the profiles.
             this.CheckListProfilesNoTrans.Items.Add(messagesList.Items[7]);
 
@@ -358,7 +358,7 @@ namespace AutoFrequencySettings
 
             foreach (string m_Item in this.cmbProfileNoTrans.Items)
             {
-                if (m_Item != AutoFrequencySettings.defaultPorfile)
+                if (m_Item != AutoFrequencySettings.defaultProfile)
                 {
                     // The array grows by one for each non-default profile. The default profile is
                     // never written to the saved list.
@@ -633,7 +633,7 @@ namespace AutoFrequencySettings
                 this.cmbProfileNoTrans.Items.Add(m_oNewFileName);
                 foreach (string m_Item in this.cmbProfileNoTrans.Items)
                 {
-                    if (m_Item != AutoFrequencySettings.defaultPorfile)
+                    if (m_Item != AutoFrequencySettings.defaultProfile)
                     {
                         Array.Resize<string>(ref m_Profiles, m_Count + 1);
                         m_Profiles[m_Count] = m_Item; m_Count++;
@@ -646,7 +646,7 @@ namespace AutoFrequencySettings
                     DirectoryInfo m_Directory = new DirectoryInfo(m_confpath);
                     // The prefix is "Name." for a named profile and empty for the default. For
                     // example, copying from "Home" reads "Home.AutoFrequency.*.Config.xml".
-                    m_Xmlfile = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultPorfile) ? this.cmbProfileNoTrans.Text + "." : "";
+                    m_Xmlfile = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultProfile) ? this.cmbProfileNoTrans.Text + "." : "";
 
                     foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.Config.xml"))
                     {
@@ -680,10 +680,10 @@ namespace AutoFrequencySettings
             this.listPrograms.SelectedIndices.Clear();
             // The default profile is passed as an empty name, which initProgram treats as "reload
             // the profile list".
-            this.initProgram(m_confpath, (this.cmbProfileNoTrans.Text == AutoFrequencySettings.defaultPorfile) ? "" : this.cmbProfileNoTrans.Text, false, false);
-            this.BtDeleteProfile.Enabled = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultPorfile);
-            this.BtRenameProfile.Enabled = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultPorfile);
-            this.pnlAutoLoadNoTrans.Visible = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultPorfile);
+            this.initProgram(m_confpath, (this.cmbProfileNoTrans.Text == AutoFrequencySettings.defaultProfile) ? "" : this.cmbProfileNoTrans.Text, false, false);
+            this.BtDeleteProfile.Enabled = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultProfile);
+            this.BtRenameProfile.Enabled = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultProfile);
+            this.pnlAutoLoadNoTrans.Visible = (this.cmbProfileNoTrans.Text != AutoFrequencySettings.defaultProfile);
 
             AFXMLFullAccess.AFXMLFullAccessClass m_oAFXMLFA = new AFXMLFullAccess.AFXMLFullAccessClass(m_confpath);
             AFXMLFullAccess.AFXMLFullAccessClass.AutoLoadParameters m_oAutoLoadParams = m_oAFXMLFA.getProfileAutoLoadInfo(this.cmbProfileNoTrans.Text);
@@ -778,7 +778,7 @@ namespace AutoFrequencySettings
                 this.cmbProfileNoTrans.Items.RemoveAt(this.cmbProfileNoTrans.SelectedIndex);
                 foreach (string m_Item in this.cmbProfileNoTrans.Items)
                 {
-                    if (m_Item != AutoFrequencySettings.defaultPorfile)
+                    if (m_Item != AutoFrequencySettings.defaultProfile)
                     {
                         Array.Resize<string>(ref m_Profiles, m_Count + 1);
                         m_Profiles[m_Count] = m_Item; m_Count++;
@@ -817,7 +817,7 @@ namespace AutoFrequencySettings
                 this.cmbProfileNoTrans.Items.Add(m_oNewFileName);
                 foreach (string m_Item in this.cmbProfileNoTrans.Items)
                 {
-                    if (m_Item != AutoFrequencySettings.defaultPorfile)
+                    if (m_Item != AutoFrequencySettings.defaultProfile)
                     {
                         Array.Resize<string>(ref m_Profiles, m_Count + 1);
                         m_Profiles[m_Count] = m_Item; m_Count++;
@@ -828,7 +828,7 @@ namespace AutoFrequencySettings
                 DirectoryInfo m_Directory = new DirectoryInfo(m_confpath);
                 // The same prefix rule as creation applies: the old name plus a dot, or empty for
                 // the default profile.
-                m_Xmlfile = (m_oOldFileName != AutoFrequencySettings.defaultPorfile) ? m_oOldFileName + "." : "";
+                m_Xmlfile = (m_oOldFileName != AutoFrequencySettings.defaultProfile) ? m_oOldFileName + "." : "";
 
                 foreach (FileInfo m_File in m_Directory.GetFiles(m_Xmlfile + "AutoFrequency.*.Config.xml"))
                 {

@@ -16,7 +16,7 @@ namespace AutoFrequency.Tests
                 var displays = Sandbox.Find<ComboBox>(form, "ComboBoxDisplayChoiceNoTrans");
                 Assert.Equal(new[] { "0. Stand-in Display Adapter 1 - main", "1. Stand-in Display Adapter 2" }, displays.Items.Cast<string>());
                 var profiles = Sandbox.Find<ComboBox>(form, "cmbProfileNoTrans");
-                Assert.Equal(new[] { AutoFrequencySettings.AutoFrequencySettings.defaultPorfile }, profiles.Items.Cast<string>());
+                Assert.Equal(new[] { AutoFrequencySettings.AutoFrequencySettings.defaultProfile }, profiles.Items.Cast<string>());
                 Assert.Equal(7, Sandbox.Find<TabControl>(form, "tabControl1").TabPages.Count);
             }
         }
