@@ -412,7 +412,8 @@ namespace AutoFrequencySettings
                 // The chosen program is started only to read its process name and is then killed.
                 m_oProcess.Start();
                 // A program that ends at once, such as a launcher, leaves no process to read or kill;
-                // its name is then its file name, as Windows names a process.
+                // its name is then its file name, as Windows names a process. One that ends just as
+                // it is killed makes Kill fail, and keeps the name already read.
                 this.lblSecondProcessNameNoTrans.Text = Path.GetFileNameWithoutExtension(this.LblSecondProcessNoTrans.Text);
                 try
                 {
@@ -426,6 +427,8 @@ namespace AutoFrequencySettings
                 catch (InvalidOperationException)
                 { }
                 catch (ArgumentException)
+                { }
+                catch (System.ComponentModel.Win32Exception)
                 { }
                 
             }
