@@ -56,7 +56,7 @@ namespace AFXMLReadAccess {
 
         public bool GetBoolean(string _fileWhereFind, string _nodeToFind, bool _defaultValue) {
             XmlDocument document;
-            bool boo = false;
+            bool value = false;
             document = new XmlDocument();
             document.XmlResolver = null;
             try {
@@ -64,21 +64,20 @@ namespace AFXMLReadAccess {
                 XmlNode xmlNode = document.SelectSingleNode("/AutoFrequency/" + _nodeToFind);
                 // A missing node gives the default, but a present node whose text is not "True" or
                 // "False" throws into the catch below, which also yields the default.
-                boo = xmlNode != null ? Convert.ToBoolean(xmlNode.InnerText) : _defaultValue;
+                value = xmlNode != null ? Convert.ToBoolean(xmlNode.InnerText) : _defaultValue;
             } catch {
-                boo = _defaultValue;
+                value = _defaultValue;
             }
-            return boo;
+            return value;
         }
 
-        public XmlNodeList getFrameRate(string _frenquency) {
+        public XmlNodeList getFrameRate(string _frequency) {
             XmlDocument xDoc = new XmlDocument();
             xDoc.XmlResolver = null;
             XmlNodeList xNodes;
             try {
                 xDoc.Load(xmlPath + selectedProfile + xmlFileFrameRatesConfig);
-                XmlElement root = xDoc.DocumentElement;
-                xNodes = xDoc.SelectNodes(String.Format("/AutoFrequency/FrameRate[@VideoFrame='{0}']", _frenquency));
+                xNodes = xDoc.SelectNodes(String.Format("/AutoFrequency/FrameRate[@VideoFrame='{0}']", _frequency));
             } catch {
                 return null;
             }
@@ -90,16 +89,15 @@ namespace AFXMLReadAccess {
             return xNodes;
         }
 
-        public XmlNodeList getFrameRateFromTo(string _frenquency) {
+        public XmlNodeList getFrameRateFromTo(string _frequency) {
             XmlDocument xDoc = new XmlDocument();
             xDoc.XmlResolver = null;
             XmlNodeList xNodes;
             try {
                 xDoc.Load(xmlPath + selectedProfile + xmlFileFrameRatesConfig);
-                XmlElement root = xDoc.DocumentElement;
                 // The rate is inserted unquoted and compared numerically, so it must be a plain
                 // number such as 23.976; a value of 24 matches a rule with From 23.9 and To 24.1.
-                xNodes = xDoc.SelectNodes(String.Format("/AutoFrequency/FrameRate[@VideoFrameFrom<={0} and @VideoFrameTo>={0}]", _frenquency));
+                xNodes = xDoc.SelectNodes(String.Format("/AutoFrequency/FrameRate[@VideoFrameFrom<={0} and @VideoFrameTo>={0}]", _frequency));
             } catch {
                 return null;
             }
@@ -136,7 +134,6 @@ namespace AFXMLReadAccess {
             document.XmlResolver = null;
             try {
                 document.Load(xmlPath + selectedProfile + xmlFileProgramConfig);
-                XmlElement root = document.DocumentElement;
 
                 XmlNodeList xlist = document.SelectNodes(string.Format("/AutoFrequency/Players/Player[@Name='{0}']", Enum.GetName(typeof(VideoType), _videoType)));
                 // If no Player node carries this type's name, xlist[0] is null and the loop
@@ -144,10 +141,10 @@ namespace AFXMLReadAccess {
                 foreach(XmlNode node in xlist[0]) {
                     switch(node.Name) {
                         case "Exec":
-                            info.playerName = string.Format("{0}", node.InnerText);
+                            info.playerName = node.InnerText;
                             break;
                         case "Args":
-                            info.playerArg = string.Format("{0}", node.InnerText);
+                            info.playerArg = node.InnerText;
                             break;
                         case "Timer":
                             // An empty Timer means 0; text that is not a 16-bit integer throws and
@@ -155,10 +152,10 @@ namespace AFXMLReadAccess {
                             info.playerTimer = node.InnerText == "" ? (Int16)0 : Convert.ToInt16(node.InnerText);
                             break;
                         case "SecondProcessFile":
-                            info.secondProcess = string.Format("{0}", node.InnerText);
+                            info.secondProcess = node.InnerText;
                             break;
                         case "SecondProcessName":
-                            info.secondProcessName = string.Format("{0}", node.InnerText);
+                            info.secondProcessName = node.InnerText;
                             break;
                     }
                 }
@@ -184,7 +181,7 @@ namespace AFXMLReadAccess {
             document.XmlResolver = null;
             try {
                 document.Load(xmlPath + selectedProfile + xmlFileVirtualDriveConfig);
-                return document.SelectSingleNode(string.Format("/AutoFrequency/VirtualDrive"));
+                return document.SelectSingleNode("/AutoFrequency/VirtualDrive");
             } catch {
                 return null;
             }
@@ -216,8 +213,8 @@ namespace AFXMLReadAccess {
             }
             // concat() with each apostrophe as its own "'" piece keeps a name such as Tom's one
             // literal; the null that getProfiles lists for an empty file matches no name, as before.
-            XmlNodeList xNode = document.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name=concat('{0}','')]", (_profile ?? "").Replace("'", "',\"'\",'")));
-            XmlNode findNode = xNode[0];
+            XmlNodeList xNodes = document.SelectNodes(string.Format("/AutoFrequency/Profiles/Profile[@name=concat('{0}','')]", (_profile ?? "").Replace("'", "',\"'\",'")));
+            XmlNode findNode = xNodes[0];
             if(findNode != null && findNode.ChildNodes.Count > 0) {
                 // Only the first child of the profile is read, and it must have at least three
                 // children: primary value, secondary value and display id, in that order; fewer
@@ -245,23 +242,23 @@ namespace AFXMLReadAccess {
             // Starts with one null entry, so an empty or unreadable profiles file returns an array
             // of length one holding null.
             String[] retValues = new String[1];
-            int cont = 0;
+            int count = 0;
             document = new XmlDocument();
             document.XmlResolver = null;
             try {
                 document.Load(xmlPath + xmlFileProfilesConfig);
-                node = document.SelectSingleNode(string.Format("/AutoFrequency/Profiles"));
+                node = document.SelectSingleNode("/AutoFrequency/Profiles");
                 foreach(XmlElement xnod in node.ChildNodes) {
-                    Array.Resize<String>(ref retValues, cont + 1);
+                    Array.Resize<String>(ref retValues, count + 1);
                     // A profile with exactly one attribute is listed by that attribute's value,
                     // otherwise by its text; a non-element child such as a comment fails the cast
                     // and ends the list early.
                     if(xnod.Attributes.Count == 1) {
-                        retValues[cont] = xnod.Attributes[0].InnerText;
+                        retValues[count] = xnod.Attributes[0].InnerText;
                     } else {
-                        retValues[cont] = xnod.InnerText;
+                        retValues[count] = xnod.InnerText;
                     }
-                    cont++;
+                    count++;
                 }
             } catch {
                 return retValues;
