@@ -268,40 +268,40 @@ namespace AFXMLFullAccess
 			XmlDocument XmlDoc;			
 			XmlDoc= new XmlDocument();
 			XmlDeclaration decl = XmlDoc.CreateXmlDeclaration("1.0","utf-8",null);
-			XmlElement Node1 = XmlDoc.CreateElement("AutoFrequency");				
+			XmlElement NodeRoot = XmlDoc.CreateElement("AutoFrequency");				
 			XmlDoc.InsertBefore(decl, XmlDoc.DocumentElement);
-			XmlDoc.AppendChild(Node1);
+			XmlDoc.AppendChild(NodeRoot);
 
 			// only PROGRAMS CONFIG
 			// Write DebugMode
 			XmlElement newNode = XmlDoc.CreateElement("DebugMode");
 			XmlText textNode = XmlDoc.CreateTextNode(_debugMode);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Write NotReturnFrequency
 			newNode = XmlDoc.CreateElement("NotReturnFrequency");
 			textNode = XmlDoc.CreateTextNode(_returnProfile);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Write AdvanceMethod
 			newNode = XmlDoc.CreateElement("AdvanceMethod");
 			textNode = XmlDoc.CreateTextNode(_advanceMethod);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Write PopupWindows
 			newNode = XmlDoc.CreateElement("PopupWindow");
 			textNode = XmlDoc.CreateTextNode(_popupWindows);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Write indexBDMV
 			newNode = XmlDoc.CreateElement("indexBDMV");
 			textNode = XmlDoc.CreateTextNode(_sendIndexBDMV);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Create and write the header node.			
 			XmlElement NodeMediaPlayers = XmlDoc.CreateElement("Players");
@@ -337,49 +337,48 @@ namespace AFXMLFullAccess
 			// Create the XmlDocument.
 			XmlDoc = new XmlDocument();
 			decl = XmlDoc.CreateXmlDeclaration("1.0","utf-8",null);
-			Node1= XmlDoc.CreateElement("AutoFrequency");				
+			NodeRoot= XmlDoc.CreateElement("AutoFrequency");				
 			XmlDoc.InsertBefore(decl, XmlDoc.DocumentElement);
-			XmlDoc.AppendChild(Node1);
+			XmlDoc.AppendChild(NodeRoot);
 
-			// Create the header node.			
-			XmlElement NodeFrameRates = XmlDoc.CreateElement("FrameRates");
+			XmlElement NodeFrameRate;
 			// WRITE VALUES
 			for (int i = 0; i < _listViewItemCollection.Count; i++)
 			{
-				NodeFrameRates = XmlDoc.CreateElement("FrameRate");				
+				NodeFrameRate = XmlDoc.CreateElement("FrameRate");				
 				// Each frame-rate row needs at least nine subitems, indexes 0 to 8. Fewer throws
 				// an exception that is not caught here.
-				NodeFrameRates.SetAttribute("VideoFrameFrom",_listViewItemCollection[i].SubItems[0].Text);
-				NodeFrameRates.SetAttribute("VideoFrameTo",_listViewItemCollection[i].SubItems[1].Text);
-				XmlDoc.DocumentElement.AppendChild(NodeFrameRates);
+				NodeFrameRate.SetAttribute("VideoFrameFrom",_listViewItemCollection[i].SubItems[0].Text);
+				NodeFrameRate.SetAttribute("VideoFrameTo",_listViewItemCollection[i].SubItems[1].Text);
+				XmlDoc.DocumentElement.AppendChild(NodeFrameRate);
 				XmlElement NodeDisplay = XmlDoc.CreateElement("display");
 				XmlElement NodeResolutionFrequency = XmlDoc.CreateElement("ResolutionFrequencyName");
 				XmlElement NodeRefresh = XmlDoc.CreateElement("Refresh");		
 				XmlElement NodeHeight = XmlDoc.CreateElement("Height");
-				XmlElement NodeWith = XmlDoc.CreateElement("Width");
+				XmlElement NodeWidth = XmlDoc.CreateElement("Width");
 				XmlElement NodeColorDeep= XmlDoc.CreateElement("ColorDeep");
 				XmlElement NodeDisplayId= XmlDoc.CreateElement("displayId");
 				XmlText NodeDisplayText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[2].Text);			
 				XmlText NodeResolutionFrequencyText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[3].Text);			
 				XmlText NodeRefreshText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[4].Text);			
 				XmlText NodeHeightText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[5].Text);			
-				XmlText NodeWithText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[6].Text);			
+				XmlText NodeWidthText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[6].Text);			
 				XmlText NodeColorDeepText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[7].Text);	
 				XmlText NodeDisplayIdText = XmlDoc.CreateTextNode(_listViewItemCollection[i].SubItems[8].Text);	
                 // The child order fixes the subitem order that LoadCompleteConfiguration rebuilds,
                 // after the From and To columns.
-                NodeFrameRates.AppendChild(NodeDisplay);
-                NodeFrameRates.AppendChild(NodeResolutionFrequency);
-				NodeFrameRates.AppendChild(NodeRefresh);
-				NodeFrameRates.AppendChild(NodeHeight);
-				NodeFrameRates.AppendChild(NodeWith);
-				NodeFrameRates.AppendChild(NodeColorDeep);
-				NodeFrameRates.AppendChild(NodeDisplayId);
+                NodeFrameRate.AppendChild(NodeDisplay);
+                NodeFrameRate.AppendChild(NodeResolutionFrequency);
+				NodeFrameRate.AppendChild(NodeRefresh);
+				NodeFrameRate.AppendChild(NodeHeight);
+				NodeFrameRate.AppendChild(NodeWidth);
+				NodeFrameRate.AppendChild(NodeColorDeep);
+				NodeFrameRate.AppendChild(NodeDisplayId);
 				NodeDisplay.AppendChild(NodeDisplayText);
 				NodeResolutionFrequency.AppendChild(NodeResolutionFrequencyText);
 				NodeRefresh.AppendChild(NodeRefreshText);
 				NodeHeight.AppendChild(NodeHeightText);
-				NodeWith.AppendChild(NodeWithText);
+				NodeWidth.AppendChild(NodeWidthText);
 				NodeColorDeep.AppendChild(NodeColorDeepText);
 				NodeDisplayId.AppendChild(NodeDisplayIdText);
 			}
@@ -389,9 +388,9 @@ namespace AFXMLFullAccess
 			// Create the XmlDocument.
 			XmlDoc = new XmlDocument();
 			decl = XmlDoc.CreateXmlDeclaration("1.0","utf-8",null);
-			Node1= XmlDoc.CreateElement("AutoFrequency");				
+			NodeRoot= XmlDoc.CreateElement("AutoFrequency");				
 			XmlDoc.InsertBefore(decl, XmlDoc.DocumentElement);
-			XmlDoc.AppendChild(Node1);
+			XmlDoc.AppendChild(NodeRoot);
 
 			// only CONFIG
 
@@ -399,19 +398,19 @@ namespace AFXMLFullAccess
 			 newNode = XmlDoc.CreateElement("Language");
 			 textNode = XmlDoc.CreateTextNode(_language);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Write OnlyCurrentFrequency
 			 newNode = XmlDoc.CreateElement("CurrentFrequency");
 			 textNode = XmlDoc.CreateTextNode(_onlyCurrentFrequency);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 
 			// Write AutoUpdate
 			newNode = XmlDoc.CreateElement("AutoUpdate");
 			textNode = XmlDoc.CreateTextNode(_autoUpdate);
 			newNode.AppendChild(textNode);
-			Node1.AppendChild(newNode);
+			NodeRoot.AppendChild(newNode);
 			// Save profile information
             XmlDoc.Save(xmlPath + selectedProfile + xmlFileSetupConfig);
 
@@ -419,9 +418,9 @@ namespace AFXMLFullAccess
 			// Create the XmlDocument.
 			XmlDoc = new XmlDocument();
 			decl = XmlDoc.CreateXmlDeclaration("1.0","utf-8",null);
-			Node1= XmlDoc.CreateElement("AutoFrequency");				
+			NodeRoot= XmlDoc.CreateElement("AutoFrequency");				
 			XmlDoc.InsertBefore(decl, XmlDoc.DocumentElement);
-			XmlDoc.AppendChild(Node1);
+			XmlDoc.AppendChild(NodeRoot);
 
 			// Indexes 0, 3 and 5 (path, drive letter, index) are all required; _configVirtualDrive
 			// needs at least six entries. Otherwise an empty root is saved, which removes any
@@ -437,7 +436,7 @@ namespace AFXMLFullAccess
 				newNode.SetAttribute("DriveLetter",_configVirtualDrive[3]);
 				newNode.SetAttribute("AppName",_configVirtualDrive[4]);
 				newNode.SetAttribute("DriveIndex",_configVirtualDrive[5]);
-				Node1.AppendChild(newNode);
+				NodeRoot.AppendChild(newNode);
 			}		
 			// Save profile information
 			XmlDoc.Save(xmlPath + selectedProfile + xmlFileVirtualDriveConfig);
@@ -630,14 +629,14 @@ namespace AFXMLFullAccess
 		/// Matches the single-attribute VideoFrame form. Anything other than exactly one match
 		/// returns null.
 		/// </summary>
-		public XmlNodeList getFrameRate (string _frenquency)
+		public XmlNodeList getFrameRate (string _frequency)
 		{
 			XmlDocument XmlDoc = new XmlDocument();
             XmlNodeList XmlNodeAux;
 			try
 			{
 				XmlDoc.Load(xmlPath + selectedProfile + xmlFileFrameRatesConfig);
-				XmlNodeAux = XmlDoc.SelectNodes(string.Format("/AutoFrequency/FrameRate[@VideoFrame='{0}']", _frenquency));
+				XmlNodeAux = XmlDoc.SelectNodes(string.Format("/AutoFrequency/FrameRate[@VideoFrame='{0}']", _frequency));
 			}
 			catch
 			{
@@ -650,17 +649,17 @@ namespace AFXMLFullAccess
 			return XmlNodeAux;			
 		}
 
-		public XmlNodeList getFrameRateFromTo(string _frenquency)
+		public XmlNodeList getFrameRateFromTo(string _frequency)
 		{
 			XmlDocument XmlDoc = new XmlDocument();
             XmlNodeList XmlNodeAux;
 			try
 			{
 				XmlDoc.Load(xmlPath + selectedProfile + xmlFileFrameRatesConfig);
-				// _frenquency goes unquoted into the XPath text, so the attributes are compared as
+				// _frequency goes unquoted into the XPath text, so the attributes are compared as
 				// numbers. It must be formatted with a '.' decimal point: 23.976 matches From=23
 				// To=24. Overlapping ranges give two matches, and then the method returns null.
-				XmlNodeAux = XmlDoc.SelectNodes(string.Format("/AutoFrequency/FrameRate[@VideoFrameFrom<={0} and @VideoFrameTo>={0}]", _frenquency));
+				XmlNodeAux = XmlDoc.SelectNodes(string.Format("/AutoFrequency/FrameRate[@VideoFrameFrom<={0} and @VideoFrameTo>={0}]", _frequency));
 			}
 			catch
 			{
@@ -715,20 +714,20 @@ namespace AFXMLFullAccess
 					switch (n.Name)
 					{
 						case "Exec":
-							playerInfo.playerName = string.Format("{0}",n.InnerText);
+							playerInfo.playerName = n.InnerText;
 						break;
 						case "Args":
-							playerInfo.playerArg = string.Format("{0}",n.InnerText);
+							playerInfo.playerArg = n.InnerText;
 						break;
 						case "Timer":
 							// An empty Timer means 0. A non-numeric value ends in the catch.
 							playerInfo.playerTimer = (n.InnerText !="") ? Convert.ToInt16(n.InnerText) : (short)0;
 						break;	
 						case "SecondProcessFile":
-							playerInfo.secondProcess = string.Format("{0}",n.InnerText);
+							playerInfo.secondProcess = n.InnerText;
 						break;
 						case "SecondProcessName":
-							playerInfo.secondProcessName = string.Format("{0}",n.InnerText);
+							playerInfo.secondProcessName = n.InnerText;
 						break;							
 					}
 				}
@@ -767,24 +766,24 @@ namespace AFXMLFullAccess
 				XmlDoc.Load(xmlPath + selectedProfile + xmlFileFrameRatesConfig);
 				root = XmlDoc.DocumentElement;
 				
-				foreach (XmlElement nodeFrameRateSyncChanger in root.ChildNodes)
+				foreach (XmlElement nodeFrameRate in root.ChildNodes)
 				{
 					// Rows whose first attribute value is "Bluray" or "DVD" are skipped.
-					if (nodeFrameRateSyncChanger.Attributes.Item(0).InnerText != "Bluray" && nodeFrameRateSyncChanger.Attributes.Item(0).InnerText != "DVD")
+					if (nodeFrameRate.Attributes.Item(0).InnerText != "Bluray" && nodeFrameRate.Attributes.Item(0).InnerText != "DVD")
 					{
                         // The single-attribute form fills both the From and To columns with the
                         // same value.
-                        if (nodeFrameRateSyncChanger.Attributes.Item(0).Name == "VideoFrame")
+                        if (nodeFrameRate.Attributes.Item(0).Name == "VideoFrame")
                         {
-                            li = listAutoRefresh.Add(nodeFrameRateSyncChanger.Attributes.Item(0).Value);
-                            li.SubItems.Add(nodeFrameRateSyncChanger.Attributes.Item(0).Value);
+                            li = listAutoRefresh.Add(nodeFrameRate.Attributes.Item(0).Value);
+                            li.SubItems.Add(nodeFrameRate.Attributes.Item(0).Value);
                         }
                         else
                         {
-                            li = listAutoRefresh.Add(nodeFrameRateSyncChanger.Attributes.Item(0).Value);
-                            li.SubItems.Add(nodeFrameRateSyncChanger.Attributes.Item(1).Value);
+                            li = listAutoRefresh.Add(nodeFrameRate.Attributes.Item(0).Value);
+                            li.SubItems.Add(nodeFrameRate.Attributes.Item(1).Value);
                         }
-						foreach(XmlElement n in nodeFrameRateSyncChanger.ChildNodes)
+						foreach(XmlElement n in nodeFrameRate.ChildNodes)
 						{							
 							li.SubItems.Add(n.InnerText);
 						}						
@@ -792,17 +791,17 @@ namespace AFXMLFullAccess
 				}
 				XmlDoc.Load(xmlPath + selectedProfile + xmlFileProgramConfig);
 				XmlNodeList XmlNodeAux = XmlDoc.SelectNodes("/AutoFrequency/Players/Player");
-				string AttributeMine;
+				string AttributeName;
 				int selectedIndex;
 				foreach (XmlElement nodeMediaPlayers in XmlNodeAux)
 				{
-					AttributeMine = nodeMediaPlayers.GetAttribute("Name");
+					AttributeName = nodeMediaPlayers.GetAttribute("Name");
 					selectedIndex = -1;
 					foreach (int value in Enum.GetValues(typeof(VideoType)))
 					{
 						// The Name attribute is matched against VideoType names. Unknown names are
 						// ignored, and the enum value is the row index in _listPrograms.
-						if (Enum.GetName(typeof(VideoType),value)==AttributeMine)
+						if (Enum.GetName(typeof(VideoType),value)==AttributeName)
 						{
 							selectedIndex = value;
 						}
