@@ -1207,7 +1207,7 @@ namespace AutoFrequencySettings
             this.btAutoPlayDVD.TabIndex = 0;
             this.btAutoPlayDVD.Text = "Installer";
             this.btAutoPlayDVD.UseVisualStyleBackColor = true;
-            this.btAutoPlayDVD.Click += new System.EventHandler(this.btAutoPlay_Click);
+            this.btAutoPlayDVD.Click += new System.EventHandler(this.btAutoPlayDVD_Click);
             // 
             // GroupFileAssociation
             // 
@@ -1588,7 +1588,7 @@ namespace AutoFrequencySettings
             this.BtCreateXMLNoTrans.Text = "CreateXML";
             this.BtCreateXMLNoTrans.UseVisualStyleBackColor = true;
             this.BtCreateXMLNoTrans.Visible = false;
-            this.BtCreateXMLNoTrans.Click += new System.EventHandler(this.button1_Click);
+            this.BtCreateXMLNoTrans.Click += new System.EventHandler(this.BtCreateXMLNoTrans_Click);
             // 
             // LabelChooseProfile
             // 
@@ -1639,7 +1639,7 @@ namespace AutoFrequencySettings
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "AutoFrequencySettings";
             this.Text = "AutoFrequency Paramétrages";
-            this.Load += new System.EventHandler(this.AutoFrequencySetup_Load);
+            this.Load += new System.EventHandler(this.AutoFrequencySettings_Load);
             this.GroupConfiguration.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.TabFrequency.ResumeLayout(false);

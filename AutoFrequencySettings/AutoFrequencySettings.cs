@@ -29,7 +29,7 @@ namespace AutoFrequencySettings
         {
             InitializeComponent();
         }
-        private void AutoFrequencySetup_Load(object sender, EventArgs e)
+        private void AutoFrequencySettings_Load(object sender, EventArgs e)
         {
             // The configuration lives under the roaming application data folder.
             string m_confpath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\AutoFrequency";
@@ -62,7 +62,7 @@ namespace AutoFrequencySettings
                 item.SubItems[2].Text = "";
             }
         }
-        private void colorListPorgrams()
+        private void colorListPrograms()
         {
             foreach (ListViewItem item in this.listPrograms.Items)
             {
@@ -94,7 +94,7 @@ namespace AutoFrequencySettings
             this.clearListPrograms();
             // The lists are cleared first because loading only adds entries.
             m_oAFXMLFA.LoadCompleteConfiguration(this.ListAutoRefresh, this.listPrograms);
-            this.colorListPorgrams();
+            this.colorListPrograms();
             this.CheckDebugMode.Checked = m_oAFXMLFA.GetDebugMode();
             // The handler is called directly so the debug panel matches the loaded value even when
             // Checked did not change and raised no event.
@@ -187,13 +187,13 @@ namespace AutoFrequencySettings
             // Application version
             this.AboutAppNameNoTrans.Text += string.Format(" {0}", Application.ProductVersion);
             // Application copyright
-            var copy = assem.GetCustomAttributes(false);
-            foreach (var item in copy)
+            var attributes = assem.GetCustomAttributes(false);
+            foreach (var item in attributes)
             {
                 if (item.GetType() == typeof(AssemblyCopyrightAttribute))
                 {
-                    AssemblyCopyrightAttribute m_oAfCantainer = (AssemblyCopyrightAttribute)item;
-                    this.AboutAppCopyrightNoTrans.Text = m_oAfCantainer.Copyright;
+                    AssemblyCopyrightAttribute m_oCopyright = (AssemblyCopyrightAttribute)item;
+                    this.AboutAppCopyrightNoTrans.Text = m_oCopyright.Copyright;
                 }
             }
         }
@@ -241,8 +241,8 @@ namespace AutoFrequencySettings
 
             bool m_isValid = true;
 
-            m_isValid = m_isValid && this.IsNumericValide(this.ComboBoxFrameRateFromNoTrans.Text);
-            m_isValid = m_isValid && this.IsNumericValide(this.ComboBoxFrameRateToNoTrans.Text);
+            m_isValid = m_isValid && this.IsNumericValid(this.ComboBoxFrameRateFromNoTrans.Text);
+            m_isValid = m_isValid && this.IsNumericValid(this.ComboBoxFrameRateToNoTrans.Text);
             // The rates are compared as numbers, so "24" is above "23.976" whatever their decimals.
             m_isValid = m_isValid && 
                             (Convert.ToDecimal(this.ComboBoxFrameRateFromNoTrans.Text, System.Globalization.CultureInfo.InvariantCulture) 
@@ -298,7 +298,7 @@ namespace AutoFrequencySettings
             }
         }
 
-        private bool IsNumericValide(string strTextEntry)
+        private bool IsNumericValid(string strTextEntry)
         {
             Regex rgxNoNum = new Regex("[^0-9.]");
             // Only digits and dots are allowed, and the text must not be empty. Several dots, as
@@ -399,7 +399,7 @@ namespace AutoFrequencySettings
                 // picks it up.
                 this.listPrograms.SelectedItems[0].SubItems[1].Text = this.LabelVideoSelected.Text;
             }
-            this.colorListPorgrams();
+            this.colorListPrograms();
         }
         private void BtSelectSecondProcessNoTrans_Click(object sender, EventArgs e)
         {
@@ -439,7 +439,7 @@ namespace AutoFrequencySettings
                 this.listPrograms.SelectedItems[0].SubItems[4].Text = this.LblSecondProcessNoTrans.Text;
                 this.listPrograms.SelectedItems[0].SubItems[5].Text = this.lblSecondProcessNameNoTrans.Text;
             }
-            this.colorListPorgrams();
+            this.colorListPrograms();
         }
 
         private void UpdateMountAndUnmountText(string _productName)
@@ -521,10 +521,10 @@ namespace AutoFrequencySettings
         }
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void BtCreateXMLNoTrans_Click(object sender, EventArgs e)
         {
             AFLanguageClass m_oAFLanguage = new AFLanguageClass();
-            m_oAFLanguage.writeXML((Form)this, Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            m_oAFLanguage.writeXML(this, Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         private void CmbLangueNoTrans_SelectedIndexChanged(object sender, EventArgs e)
@@ -535,8 +535,8 @@ namespace AutoFrequencySettings
                 m_oAFLanguage.chooseLanguage = this.CmbLangueNoTrans.Text;
                 // The first open form is translated. The seconds label is then recomputed, because
                 // translation overwrites it.
-                Form m_Ctr = Application.OpenForms[0];
-                m_oAFLanguage.TranslateForm(ref m_Ctr);
+                Form m_oForm = Application.OpenForms[0];
+                m_oAFLanguage.TranslateForm(ref m_oForm);
                 // Restore time value !
                 TimerValueNoTrans_ValueChanged(sender,e);
             }
@@ -722,7 +722,7 @@ namespace AutoFrequencySettings
             }
         }
 
-        private void btAutoPlay_Click(object sender, EventArgs e)
+        private void btAutoPlayDVD_Click(object sender, EventArgs e)
         {
             AFRegistry.AFRegistryClass m_oAFRegistry = new AFRegistry.AFRegistryClass(Application.StartupPath + "\\AutoFrequency.exe");
             m_oAFRegistry.createProgramsKeys();
