@@ -51,7 +51,7 @@ namespace AFLanguage
             // The assembly name prefix is not lower-cased, only the form and language part; the
             // lookup is case-sensitive, so embedded file names must keep the form name in lower
             // case.
-            langSelect = GetType().Assembly.GetName().Name + "." + langSelect.ToLower(); ;
+            langSelect = GetType().Assembly.GetName().Name + "." + langSelect.ToLower();
 
             // The name is built from the assembly of the runtime type but the stream is read from
             // the executing assembly; both are the assembly holding this class unless a subclass
@@ -391,13 +391,13 @@ namespace AFLanguage
             XmlElement root;
             // Starts with one slot, so a root with no child elements still returns a one-element
             // array holding null.
-            string[] charactere = new string[1];
+            string[] texts = new string[1];
             int i = 0;
 
             xmlDoc = GetInternalXmlFile(_fileName);
             // With no resource for this name and language, the one-element array is returned as is.
             if (xmlDoc == null)
-                return charactere;
+                return texts;
             root = xmlDoc.DocumentElement;
 
             // Casting each child node to XmlElement throws if the root holds comments or stray
@@ -405,12 +405,12 @@ namespace AFLanguage
             foreach (XmlElement item in root.ChildNodes)
             {
                 // Growing by one each pass copies the array every time; fine for small files.
-                Array.Resize(ref charactere, i + 1);
-                charactere[i] = item.InnerText;
+                Array.Resize(ref texts, i + 1);
+                texts[i] = item.InnerText;
                 i++;
             }
 
-            return charactere;
+            return texts;
         }
 
         /// <summary>
