@@ -18,8 +18,7 @@ namespace AutoFrequencyAutoUpdate
             // application data.
             string AutoFrequencyPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\AutoFrequency";
             AFXMLFullAccess.AFXMLFullAccessClass afxmlfullaccessclass = new AFXMLFullAccess.AFXMLFullAccessClass(AutoFrequencyPath);
-            string chooseLanguage = "";
-            chooseLanguage = afxmlfullaccessclass.GetLanguage();
+            string chooseLanguage = afxmlfullaccessclass.GetLanguage();
             string[] AutoUpdateWindow;
             AFLanguage.AFLanguageClass afLanguageClass = new AFLanguage.AFLanguageClass();
             // With no language saved yet, the class keeps its default language, as the Settings window does.
@@ -34,9 +33,9 @@ namespace AutoFrequencyAutoUpdate
                 Console.WriteLine(AutoUpdateWindow[1]);
                 WebResponse response = request.GetResponse();
                 // Récupération de la version en ligne :
-                StreamReader flux = new StreamReader(response.GetResponseStream());
+                StreamReader reader = new StreamReader(response.GetResponseStream());
                 // Ecriture dans une variable :
-                newVersion = flux.ReadToEnd();
+                newVersion = reader.ReadToEnd();
             }
             catch
             {
