@@ -210,7 +210,7 @@ namespace AutoFrenquency
 				profile = findAutoLoadProfile();
 				xmlTreatment.SelectedProfile = profile;
 			}
-			DebugMode = xmlTreatment.GetBoolean("AutoFrequency.Players.Config.xml", "DebugMode", false);
+			DebugMode = xmlTreatment.GetBoolean(AFXMLReadAccessClass.xmlFileProgramConfig, "DebugMode", false);
 			if (DebugMode)
 			{
 				tw = new System.IO.StreamWriter(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\AutoFrequency\\debug.log", true);
@@ -380,9 +380,9 @@ namespace AutoFrenquency
 			AFDisplayClass.AFDisplay displayHandler = new AFDisplayClass.AFDisplay();
 			string _appDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\AutoFrequency";
 			AFXMLReadAccessClass xmlTreatment = new AFXMLReadAccessClass(_appDataPath);
-			bool method = xmlTreatment.GetBoolean("AutoFrequency.Players.Config.xml", "AdvanceMethod", true);
-			bool popup = xmlTreatment.GetBoolean("AutoFrequency.Players.Config.xml", "PopupWindow", true);
-			bool indexBDMV = xmlTreatment.GetBoolean("AutoFrequency.Players.Config.xml", "indexBDMV", false);
+			bool method = xmlTreatment.GetBoolean(AFXMLReadAccessClass.xmlFileProgramConfig, "AdvanceMethod", true);
+			bool popup = xmlTreatment.GetBoolean(AFXMLReadAccessClass.xmlFileProgramConfig, "PopupWindow", true);
+			bool indexBDMV = xmlTreatment.GetBoolean(AFXMLReadAccessClass.xmlFileProgramConfig, "indexBDMV", false);
 			AFXMLReadAccess.AFXMLReadAccessClass.PlayerInfo executableToCall;
 			string _frameRateToFind = "";
 			if (DebugMode)
@@ -586,7 +586,7 @@ namespace AutoFrenquency
 							}
 							// Restoring happens only when the mode was changed and
 							// NotReturnFrequency is off.
-							bool notToRestore = xmlTreatment.GetBoolean("AutoFrequency.Players.Config.xml", "NotReturnFrequency", false);
+							bool notToRestore = xmlTreatment.GetBoolean(AFXMLReadAccessClass.xmlFileProgramConfig, "NotReturnFrequency", false);
 							if (DebugMode)
 							{
 								tw.WriteLine(System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " Want restore?\t\t" + (!(notToRestore)));
